@@ -1,0 +1,9 @@
+using ICC4cPwmSdk.Dtos;
+
+namespace ICC4cPwmSdk.Device
+{
+    public interface IInputConditioningStage
+    {
+        IOffsetAndScale OffsetAndScale { get; }
+    }
+}

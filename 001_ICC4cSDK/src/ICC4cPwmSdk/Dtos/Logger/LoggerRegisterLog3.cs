@@ -1,0 +1,22 @@
+using GeneralModuleCore.Dtos;
+using ICC4cPwmSdk.Device.Registers;
+
+namespace ICC4cPwmSdk.Dtos
+{
+    public class LoggerRegisterLog3 : ILoggerRegister<EIcc4CRegisters>
+    {
+        public bool IsRigthRegister(int registerNumber)
+        {
+            return registerNumber == 3;
+        }
+
+        public EIcc4CRegisters RegisterLog => EIcc4CRegisters.LoggedRegisterAddress3;
+
+        public EIcc4CRegisters LoggerRegisterAddress => EIcc4CRegisters.LoggedRegisterAddress3;
+
+        public int ToRegisterLog()
+        {
+            return (int)RegisterLog;
+        }
+    }
+}

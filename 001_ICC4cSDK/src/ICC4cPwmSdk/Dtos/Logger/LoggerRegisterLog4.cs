@@ -1,0 +1,21 @@
+using GeneralModuleCore.Dtos;
+using ICC4cPwmSdk.Device.Registers;
+
+namespace ICC4cPwmSdk.Dtos
+{
+    public class LoggerRegisterLog4 : ILoggerRegister<EIcc4CRegisters>
+    {
+        public bool IsRigthRegister(int registerNumber)
+        {
+            return registerNumber == 4;
+        }
+        public EIcc4CRegisters RegisterLog => EIcc4CRegisters.LoggedRegisterAddress4;
+
+        public EIcc4CRegisters LoggerRegisterAddress => EIcc4CRegisters.LoggedRegisterAddress4;
+
+        public int ToRegisterLog()
+        {
+            return (int)RegisterLog;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GeneralModuleCore.Dtos
+{
+    public enum EAxis
+    {
+        X = 0,
+        Y = 1,
+    }
+}

@@ -1,0 +1,41 @@
+using ICC4cPwmSdk.Device;
+using ICC4cPwmSdk.Dtos;
+
+namespace Icc4c_SimpleExample
+{
+    /// <summary>
+    /// This class presents an emaple of how to set the analog input
+    /// </summary>
+    class AnalogInputExample
+    {
+        private static void AnaInMain(string[] args)
+        {
+            // Create a device control object
+            var cc4c = new ICC4cPwmSdkDeviceController(false);
+
+            // Connect to the ICC4c where ChannelA&B have focal power
+            cc4c.Connect(30);
+
+            // Assign the input signal stage to the analog input
+            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.AnalogInput);
+
+            // Set the unit type to Diopter
+            cc4c.InputStage.AnalogInput.SetAnalogInputType(EChannel.ChannelA, EICC4cPwmUnitType.Diopter);
+
+            // Set the analog voltage points in Volts
+            cc4c.InputStage.AnalogInput.SetAnalogInputVoltagePoints(EChannel.ChannelA, new float[] { (float)0.0, (float)10.0 });
+
+            // Set the associated value points in Diopters
+            cc4c.InputStage.AnalogInput.SetAnalogInputValuePoints(EChannel.ChannelA, new float[] { (float)-2.0, (float)3.0 });
+
+            // Save the new configuration to a snapshot
+            cc4c.SnapshotManager.SaveSnapshot(2);
+
+            // Write this snapshot to be the startup
+            cc4c.SnapshotManager.WriteStartupSnapshotNumber(2);
+
+           // Disconnect from the device
+            cc4c.Disconnect();
+        }
+    }
+}

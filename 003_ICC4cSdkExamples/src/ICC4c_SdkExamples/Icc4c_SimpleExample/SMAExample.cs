@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using ICC4cPwmSdk.Device;
+using ICC4cPwmSdk.Dtos;
+
+namespace Icc4c_SimpleExample
+{
+    /// <summary>
+    /// This class presents a example of conntrolling an icc4c tunable lens with the SDK
+    /// by entering focal power values on channel A and reading the feedback
+    /// </summary>
+    class SMAExample
+    {
+
+        // Code example for Hall feedback
+
+        private static void SMAMain(string[] args)
+        {
+            // Create a device control object
+            var cc4c = new ICC4cPwmSdkDeviceController(false);
+
+            // Connect to the ICC4c where ChannelA&B have focal power
+            cc4c.Connect(14);
+
+            // Check the connected device is a focal power tunable lens
+            List<EConnectedDeviceType> connectedDevices = cc4c.GetConnectedDeviceTypes();
+            
+            // Set input signal stage to static value
+            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.StaticValue);
+
+            // Set transition time to 3.5 s
+            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.ChannelA, 3.50f);
+
+            string focalPower;
+            do
+            {
+                float fp = 0;
+                float hallValue = 0;
+                float fpValue = 0;
+                float current = 0;
+
+                Console.WriteLine("Enter focal power [dpt]:");
+                focalPower = Console.ReadLine();
+                if (float.TryParse(focalPower, out fp))
+                {
+                    // Set focal power to the entered value
+                    cc4c.InputStage.StaticValue.SetDiopter(EChannel.ChannelA, fp);
+
+                    // write the lens focal power value
+                    Console.WriteLine("Set fp to " + fp);
+                    Thread.Sleep(1000);
+                    var diopterSettings = cc4c.InputStage.StaticValue.GetDiopter(EChannel.ChannelA);
+                    Console.WriteLine("Set point [dpt]" + ":" + diopterSettings);
+
+                    // read the signal conditioning stage output
+                    fpValue = cc4c.SignalFlowManager.GetStageOutput(ESignalFlowPath.ChannelA, EStage.InputConditioningStage, EChannel.ChannelA);
+                    Console.WriteLine("FP value [dpt]: " + fpValue);
+
+                    // read the output stage current
+                    current = cc4c.OutputStage.GetOutputStageOutputCurrent(EChannel.ChannelA);
+                    Console.WriteLine("Current [A]: " + current);
+
+                    // read the hall feedback
+                    hallValue = cc4c.SignalFlowManager.HallFeedback.GetNormalisedHallSensor(ESensor.Actuator);
+                    Console.WriteLine("Hall value [-]: " + hallValue);
+
+                    Console.WriteLine();
+                }
+            } while (focalPower != "q");
+
+            cc4c.Disconnect();
+
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using ICC4cPwmSdk.Device;
+using ICC4cPwmSdk.Dtos;
+
+namespace Icc4c_SimpleExample
+{
+    /// <summary>
+    /// This class presents an example the use of Vector Pattern Memory (VPM)
+    /// </summary>
+    class VpmExample
+    {
+        private static void VPUMain(string[] args)
+        {
+            // Create a device control object
+            var cc4c = new ICC4cPwmSdkDeviceController(false);
+
+            // Connect to the ICC4c where ChannelA&B have focal power
+            bool response = cc4c.Connect(12);
+            if (!response) throw new Exception("Failed to connect");
+
+            Console.WriteLine(cc4c.GetElectronicSerialNumber());
+
+            List<float> vpmValues = new List<float>{0.00f, 0.25f, 0.50f, 0.75f, 1.00f, 2.00f};
+
+            // Change the units to Diopter for channel A
+            cc4c.InputStage.ArbitraryVector.SetUnitType(EChannel.ChannelA, EICC4cPwmUnitType.Diopter);
+
+            // Change the number of cycles to 10
+            cc4c.InputStage.ArbitraryVector.SetCycles(EChannel.ChannelA, 10);
+
+            // External trigger start vpm
+            cc4c.InputStage.ArbitraryVector.SetExternalTrigger(EChannel.ChannelA, EExternalTriggerType.PositiveEdge);
+
+            // GPIO1 is the input trigger
+            cc4c.InputStage.ArbitraryVector.SetExternalTriggerGpio(EChannel.ChannelA,
+                                                                   EExternalTriggerGpiox.Gpio1);
+
+            // VPM is running in the voice coil motor control modus.
+            cc4c.SetActiveSystem(EIcc4cControlModeSystems.ConstantCurrent,
+                                 EChannel.ChannelA);
+
+            // Set VPM to input signal system
+            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.ArbitraryVector);
+
+            // Assign values to the VPM playback bank locations
+            cc4c.VectorPatternMemory.SetInputSignalVectorPatternValues(EChannel.ChannelA, vpmValues, 0, false);
+
+            // Define the rate at which the output signal updates.
+            // The update rate is defined in Hertz.
+            // The inverse of the update rate is the time interval between each output signal step.
+            cc4c.InputStage.ArbitraryVector.SetSampleRate(EChannel.ChannelA, 5.00f);
+
+            // Allow the device to react to the external signal input stage trigger
+            cc4c.InputStage.ArbitraryVector.SwitchArbitraryVector(EChannel.ChannelA, false);
+            while (true)
+            {
+                if (Console.ReadKey().Key == ConsoleKey.Q)
+                {
+                    // Stop the playback of VPM, set the ICC4c focal power to zero
+                    cc4c.InputStage.ArbitraryVector.SwitchArbitraryVector(EChannel.ChannelA, false);
+                    break;
+                }
+            }
+
+            // Disconnect from the device
+            cc4c.Disconnect();
+        }
+    }
+}

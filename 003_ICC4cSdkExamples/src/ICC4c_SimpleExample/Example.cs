@@ -1,0 +1,25 @@
+using ICC4cPwmSdk.Device;
+using ICC4cPwmSdk.Dtos;
+
+namespace Icc4c_SimpleExample
+{
+    class Example
+    {
+        static void ExMain(string[] args)
+        {
+            var icc4c = new ICC4cPwmSdkDeviceController(false);
+
+            icc4c.Connect(10);
+
+            var connectedDevicesTypes = icc4c.GetConnectedDeviceTypes();
+
+            icc4c.InputStage.ChangeActiveSystem(EChannel.One, EInputSignalStageSystem.StaticInputSignals);
+            icc4c.InputStage.StaticValue.SetDiopter(EChannel.One, 2.45f);
+            icc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.One, 0.5f);
+
+            //And so on...
+
+            icc4c.Disconnect(true);
+        }
+    }
+}
