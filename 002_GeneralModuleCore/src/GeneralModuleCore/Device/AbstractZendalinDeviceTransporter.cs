@@ -1,27 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using GeneralModuleCore.Device.Zendalin;
 using GeneralModuleCore.Services;
 using OptoProductModuleApi;
 using OptoProductModuleApi.Device;
 
 namespace GeneralModuleCore.Device
 {
-    public enum ECommandId
-    {
-        GetFirmwareIdentification = 1,
-        GetStatus = 2,
-        StartSelfTest = 3,
-        StoreSnapshotConfiguration = 5,
-        LoadSnapshotConfiguration = 4,
-        SetValue = 16,
-        GetValue = 17,
-        SetMultipleValues = 18,
-        GetMultipleValues = 19,
-        SetVector = 20,
-        GetVector = 21
-    }
-
     public enum ESystemValueRegisters
     {
         DeviceEepromStructure = 0x2100,
@@ -41,7 +27,7 @@ namespace GeneralModuleCore.Device
 
     public abstract partial class AbstractZendalinDeviceTransporter<TDriver, TInterfaceDriver> : IDeviceTransporter
         where TDriver : TInterfaceDriver, new()
-        where TInterfaceDriver : IDeviceDriver
+        where TInterfaceDriver : IZendalinDeviceDriver
     {
         #region Public members
 
@@ -67,6 +53,36 @@ namespace GeneralModuleCore.Device
             return GetSystemRegisterValue((int)ESystemValueRegisters.FirmwareId);
         }
 
+        public int GetSystemRegisterValue(int registerId)
+        {
+            var messageBytes = ConstructMessage(ECommandId.GetValue, new List<byte[]> { GetRegisterIdBytes(registerId) });
+
+            var responseBytes = SendMessageWithResponseLocked(messageBytes, CalculateResponseLength());
+            if (responseBytes == null)
+                return -1;
+
+            return BitConverter.ToInt32(GetValueBytesFromResponse(responseBytes, 4), 0);
+        }
+
+        public string GetFirmwareSerialNumber()
+        {
+            byte[] serialNumberBytes = GetVectorBytes((int)EZendalinRegisters.FirmwareSerialNumber, 0, 8);
+
+            return serialNumberBytes == null ? null : Encoding.UTF8.GetString(serialNumberBytes);
+        }
+
+        public string GetGitHeadSha1()
+        {
+            byte[] shaBytes = GetVectorBytes((int)EZendalinRegisters.GitHeadSha1, 0, 20);
+
+            return shaBytes == null ? null : BitConverter.ToString(shaBytes).Replace("-", "").ToLowerInvariant();
+        }
+
+        public virtual byte[] SendMessageWithResponseLocked(byte[] message, int responseLength)
+        {
+            return Driver.SendMessageWithResponseLocked(message, responseLength);
+        }
+
         #endregion
 
         #region Technical commands
@@ -90,12 +106,17 @@ namespace GeneralModuleCore.Device
 
         #region Connectivity methods
 
+        public bool Connect(IDevicePort port)
+        {
+            return Driver.ConnectLocked(port.PortName);
+        }
+
         public void Disconnect()
         {
             Driver.DisconnectLocked();
         }
 
-        public bool IsConnected()
+        public virtual bool IsConnected()
         {
             return Driver.IsConnectedLocked();
         }
@@ -109,11 +130,13 @@ namespace GeneralModuleCore.Device
 
         #region Vectors methods
 
-        private byte[] GetVectorBytes(ESystemValueRegisters registerId, int index, int length)
+        protected byte[] GetVectorBytes(int registerId, int index, int length, bool retry = true)
         {
             var messageBytes = ConstructGetVectorMessage(ECommandId.GetVector, registerId, index, length);
 
-            var responseBytes = Driver.SendMessageWithResponseLocked(messageBytes, length + 7);
+            var responseBytes = SendMessageWithResponseLocked(messageBytes, length + 7);
+            if (responseBytes == null && retry)
+                responseBytes = SendMessageWithResponseLocked(messageBytes, length + 7);
             if (responseBytes == null)
                 return null;
 
@@ -121,11 +144,11 @@ namespace GeneralModuleCore.Device
             Array.Copy(responseBytes, 4, vectorBytes, 0, length);
             return vectorBytes;
         }
-        private void SetVectorBytes(ESystemValueRegisters registerId, int index, byte[] inputBytes)
+        protected bool SetVectorBytes(int registerId, int index, byte[] inputBytes)
         {
             var messageBytes = ConstructSetVectorMessage(ECommandId.SetVector, registerId, index, inputBytes);
 
-            Driver.SendMessageNoResponseLocked(messageBytes);
+            return Driver.SendMessageNoResponseLocked(messageBytes);
         }
 
         #endregion
@@ -135,7 +158,7 @@ namespace GeneralModuleCore.Device
         #region General methods
         public string GetElectronicSerialNumber()
         {
-            byte[] serialNumberBytes = GetVectorBytes(ESystemValueRegisters.BoardEepromSerialNumber, 0, 8);
+            byte[] serialNumberBytes = GetVectorBytes((int)ESystemValueRegisters.BoardEepromSerialNumber, 0, 8);
 
             if (serialNumberBytes == null)
                 return null;
@@ -145,41 +168,41 @@ namespace GeneralModuleCore.Device
         #endregion
 
         #region Vector methods
-        public byte[] GetDeviceEepromBytes(int index, int length)
+        public byte[] GetDeviceEepromBytes(int index, int length, bool retry = true)
         {
-            return GetVectorBytes(ESystemValueRegisters.DeviceEepromStructure, index, length);
+            return GetVectorBytes((int)ESystemValueRegisters.DeviceEepromStructure, index, length, retry);
         }
         public byte[] GetBoardEepromBytes(int index, int length)
         {
-            return GetVectorBytes(ESystemValueRegisters.BoardEepromStructure, index, length);
+            return GetVectorBytes((int)ESystemValueRegisters.BoardEepromStructure, index, length);
         }
         public byte[] GetVpmBytes(int index, int length)
         {
-            return GetVectorBytes(ESystemValueRegisters.VectorPatternMemory, index, length);
+            return GetVectorBytes((int)ESystemValueRegisters.VectorPatternMemory, index, length);
         }
 
-        public void SetMirrorEepromBytes(int index, byte[] inputBytes)
+        public void SetDeviceEepromBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes(ESystemValueRegisters.DeviceEepromStructure, index, inputBytes);
+            SetVectorBytes((int)ESystemValueRegisters.DeviceEepromStructure, index, inputBytes);
         }
         public void SetBoardEepromBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes(ESystemValueRegisters.BoardEepromStructure, index, inputBytes);
+            SetVectorBytes((int)ESystemValueRegisters.BoardEepromStructure, index, inputBytes);
         }
         public void SetVpmBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes(ESystemValueRegisters.VectorPatternMemory, index, inputBytes);
+            SetVectorBytes((int)ESystemValueRegisters.VectorPatternMemory, index, inputBytes);
         }
         #endregion
 
         #region Transporter methods
 
-        protected int CalculateResponseLength(int registerCount = 1)
+        protected int CalculateResponseLength(int numberOfRegisters = 1)
         {
             var responseLength = 7
-                                + registerCount * 4;
+                                + numberOfRegisters * 4;
 
-            if (IsMultipleRegisters(registerCount))
+            if (IsMultipleRegisters(numberOfRegisters))
             {
                 responseLength += 2;
             }
@@ -198,7 +221,7 @@ namespace GeneralModuleCore.Device
         }
 
         private byte[] ConstructGetVectorMessage(ECommandId eCommandId,
-                                ESystemValueRegisters registersId, int index, int length)
+                                int registersId, int index, int length)
         {
             byte commandId = (byte)eCommandId;
 
@@ -207,7 +230,7 @@ namespace GeneralModuleCore.Device
             return MergePartsOfMessage(vectorDataBytes, commandId);
         }
         private byte[] ConstructSetVectorMessage(ECommandId eCommandId, 
-                                ESystemValueRegisters registersId, int index, byte[] inputBytes)
+                                int registersId, int index, byte[] inputBytes)
         {
             byte commandId = (byte)eCommandId;
 
@@ -278,9 +301,9 @@ namespace GeneralModuleCore.Device
             return positionInPayload;
         }
 
-        private byte[] BuildVectorDataBytes(ESystemValueRegisters registersId, int index, int length, byte[] inputBytes = null)
+        private byte[] BuildVectorDataBytes(int registersId, int index, int length, byte[] inputBytes = null)
         {
-            var registerIdBytes = GetRegisterIdBytes((int)registersId);
+            var registerIdBytes = GetRegisterIdBytes(registersId);
             var indexBytes = GetVectorIndexBytes(index);
             var lengthBytes = GetVectorLengthBytes(length); ;
             
@@ -335,7 +358,8 @@ namespace GeneralModuleCore.Device
 
         protected byte[] ValueToBytes(ValueType value)
         {
-            byte[] valueBytes = value is int ? BitConverter.GetBytes((int)value) : BitConverter.GetBytes((float)value);
+            byte[] valueBytes = value is int ? BitConverter.GetBytes((int)value)
+                : value is ushort ? BitConverter.GetBytes((int)(ushort)value) : BitConverter.GetBytes((float)value);
             OptoProductModuleApiConstants.ReverseArray(valueBytes);
 
             return valueBytes;

@@ -23,3 +23,51 @@ namespace GeneralModuleCore.Services
         byte[] HdlcByteUnstuffing(byte[] response);
     }
 }
+
+namespace GeneralModuleCore.Services
+{
+    /// <summary>
+    /// HDLC byte stuffing of the bytes between the two frame flags: 0x7E becomes 7D 5E, 0x7D becomes 7D 5D.
+    /// </summary>
+    public class HdlcByteStuffingService : IHdlcByteStuffingService
+    {
+        private const byte Flag = 0x7E;
+        private const byte Escape = 0x7D;
+        private const byte EscapeXor = 0x20;
+
+        /// <inheritdoc />
+        public byte[] HdlcByteStuffing(byte[] message)
+        {
+            var stuffed = new System.Collections.Generic.List<byte> { message[0] };
+
+            for (int i = 1; i < message.Length - 1; i++)
+            {
+                if (message[i] == Flag || message[i] == Escape)
+                {
+                    stuffed.Add(Escape);
+                    stuffed.Add((byte)(message[i] ^ EscapeXor));
+                }
+                else
+                {
+                    stuffed.Add(message[i]);
+                }
+            }
+
+            stuffed.Add(message[message.Length - 1]);
+            return stuffed.ToArray();
+        }
+
+        /// <inheritdoc />
+        public byte[] HdlcByteUnstuffing(byte[] response)
+        {
+            var unstuffed = new System.Collections.Generic.List<byte>();
+
+            for (int i = 0; i < response.Length; i++)
+            {
+                unstuffed.Add(response[i] == Escape && i + 1 < response.Length ? (byte)(response[++i] ^ EscapeXor) : response[i]);
+            }
+
+            return unstuffed.ToArray();
+        }
+    }
+}

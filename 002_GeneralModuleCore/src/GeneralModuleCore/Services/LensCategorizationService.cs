@@ -1,6 +1,5 @@
 using System.Linq;
 using GeneralModuleCore.Dtos;
-using GeneralModuleCore.PublicInterface;
 
 namespace GeneralModuleCore.Services
 {

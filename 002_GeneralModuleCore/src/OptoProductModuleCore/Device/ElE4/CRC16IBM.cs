@@ -1,8 +1,9 @@
 using System;
+using GeneralModuleCore.Services;
 
 namespace GeneralModuleCore.Device.ElE4
 {
-    public class CRC16IBM
+    public class CRC16IBM : ICrc16IBMManager
     {
         private ushort[] table = new ushort[256];
         private const ushort polynomial = 0xA001;
