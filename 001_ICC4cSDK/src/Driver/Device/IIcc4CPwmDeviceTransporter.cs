@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ICC4cPwmSdk.Device.Registers.BoardRegisters;
 using ICC4cPwmSdk.Device.Registers.SensorRegisters;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Dtos;

@@ -86,7 +86,7 @@ namespace ICC4cPwmSdk.Device
 		}
 
 
-		public void Disconnect(bool cleanUp)
+		public void Disconnect(bool cleanUp = true)
 		{
 			_controller.Disconnect(cleanUp);
 		}

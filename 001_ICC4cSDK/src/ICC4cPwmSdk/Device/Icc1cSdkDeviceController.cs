@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ICC4cPwmSdk.Dtos;
 using GeneralModuleCore.Services;
-using OptoProductModuleApi.AdditionalInterfaces;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Dtos;
 
@@ -42,7 +41,7 @@ namespace ICC4cPwmSdk.Device
             return _controller.Connect(new IpAddressPortPair(ipAddress, port, null));
         }
 
-        public void Disconnect(bool cleanUp)
+        public void Disconnect(bool cleanUp = true)
         {
             _controller.Disconnect(cleanUp);
         }

@@ -4,7 +4,6 @@ using System.Linq;
 using GeneralModuleCore.Device;
 using GeneralModuleCore.Device.Errors;
 using GeneralModuleCore.Device.Properties;
-using GeneralModuleCore.Utils;
 using ICC4cPwmSdk.Device.Errors;
 using ICC4cPwmSdk.Device.Properties;
 using ICC4cPwmSdk.Device.Registers;
@@ -14,7 +13,6 @@ using ICC4cPwmSdk.Services;
 using ICC4cPwmSdk.Utils;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Dtos;
-using OptoProductModuleApi.Utils;
 using EChannel = ICC4cPwmSdk.Dtos.EChannel;
 
 namespace ICC4cPwmSdk.Device

@@ -20,7 +20,6 @@ using OptoProductModuleApi;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Dtos;
 using OptoProductModuleApi.Extensions;
-using OptoProductModuleApi.Resources;
 using OptoProductModuleApi.Services;
 
 namespace ICC4cPwmSdk.Device
@@ -180,7 +179,7 @@ namespace ICC4cPwmSdk.Device
 
         private void ChangeActiveChannel(EChannel channel)
         {
-            SetRegisterValue(EIcc4CRegisters.DeviceEepromActiveChannel, (int) channel);
+            SetRegisterValue(EIcc4CRegisters.DeviceEepromActiveChannel, (float) channel);
         }
 
         /// <inheritdoc />
@@ -1971,7 +1970,7 @@ namespace ICC4cPwmSdk.Device
         /// <inheritdoc />
         public bool WriteStartupSnapshotNumber(int snapshotNumber)
         {
-            var message = ConstructMessage(ECommandId.SetRegister, new List<byte[]>()
+            var message = ConstructMessage(ECommandId.SetValue, new List<byte[]>()
             {GetRegisterIdBytes((int) EIcc4CRegisters.DefaultSnapshot)}, new List<byte[]>()
             {
                 ValueToBytes(snapshotNumber)

@@ -1,4 +1,3 @@
-using static ICC4cPwmSdk.Constants.GeneratorConstants;
 
 namespace ICC4cPwmSdk.Dtos
 {

@@ -36,6 +36,9 @@ namespace ICC4cPwmSdk.Device.Registers
         [Description("int")]
         McuOverloadCounter = 0x1010,
 
+        [Description("string")] // vector
+        VCM_TYPE = 0x1011,
+
         // REQ-24043 - O
         [Description("float")]
         BoardEepromLock = 0x2000,
@@ -125,6 +128,25 @@ namespace ICC4cPwmSdk.Device.Registers
 
         [Description("int")]
         GpioPinFunction = 0x2023,
+
+        [Description("byte[]")] // vector
+        BoardEepromMacAddress = 0x2030,
+        [Description("byte[]")] // vector
+        BoardEepromIpAddress = 0x2031,
+        [Description("byte[]")] // vector
+        BoardEepromIpSubnetMask = 0x2032,
+        [Description("byte[]")] // vector
+        BoardEepromIpGateway = 0x2033,
+        [Description("byte[]")] // vector
+        BoardEepromIpDNS = 0x2034,
+        [Description("byte[]")] // vector
+        BoardEepromIpV6Address = 0x2035,
+        [Description("byte[]")] // vector
+        BoardEepromIpv6SubnetMask = 0x2036,
+        [Description("byte[]")] // vector
+        BoardEepromIpv6Gateway = 0x2037,
+        [Description("byte[]")] // vector
+        BoardEepromIpv6DNS = 0x2038,
         
         // REQ-42072 - M
         [Description("float")]
@@ -133,6 +155,9 @@ namespace ICC4cPwmSdk.Device.Registers
         // REQ-27432 - M
         [Description("int")]
         DeviceEepromVersion = 0x2101,
+
+        [Description("string")] // vector, as EZendalinRegisters.DeviceSerialNumber
+        DeviceEepromSerialNumber = 0x2101,
 
         // REQ-32942 - M
         [Description("int")]
@@ -437,6 +462,13 @@ namespace ICC4cPwmSdk.Device.Registers
         // REQ-46762 - O
         [Description("int")]
         XprControlSupportedFrameRatesCount = 0x2E07,
+
+        [Description("float[]")] // vector
+        XprControlReferenceSignalChannel0 = 0x2E08,
+        [Description("float[]")] // vector
+        XprControlReferenceSignalChannel1 = 0x2E09,
+        [Description("float[]")] // vector
+        XprControlSupportedFrameRate = 0x2E0A,
 
         // REQ-26101 - O
         [Description("int")]

@@ -1,4 +1,3 @@
-using GeneralModuleCore.Management;
 
 
 using ICC4cPwmSdk.Dtos;

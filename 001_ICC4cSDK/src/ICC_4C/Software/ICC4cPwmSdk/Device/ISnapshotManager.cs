@@ -1,4 +1,3 @@
-using GeneralModuleCore.Management;
 
 
 namespace ICC4cPwmSdk.Device

@@ -1,4 +1,3 @@
-using GeneralModuleCore.Management;
 using OptoProductModuleApi.Dtos;
 
 using ICC4cPwmSdk.Dtos;

@@ -1,4 +1,3 @@
-using GeneralModuleCore.Management;
 using System.Collections.Generic;
 using ICC4cPwmSdk.Dtos;
 

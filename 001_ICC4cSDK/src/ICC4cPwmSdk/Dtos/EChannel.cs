@@ -6,9 +6,11 @@
 
 namespace ICC4cPwmSdk.Dtos
 {
-    public enum EIcc4CInputSystemChannel
+    public enum EChannel
     {
         Channel0,
-        Channel1
+        Channel1,
+        Channel2,
+        Channel3
     }
 }

@@ -1,0 +1,9 @@
+namespace OptoProductModuleApi.Device
+{
+    /// <summary>
+    /// Controller of one kind of device.
+    /// </summary>
+    public interface ISpecificDeviceController
+    {
+    }
+}
