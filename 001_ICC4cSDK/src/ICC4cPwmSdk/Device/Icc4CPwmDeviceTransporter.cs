@@ -1976,8 +1976,7 @@ namespace ICC4cPwmSdk.Device
                 ValueToBytes(snapshotNumber)
             },1);
 
-            const int responseLength = 5;
-            return Driver.SendMessageNoResponseLocked(message, responseLength);
+            return Driver.SendMessageNoResponseLocked(message);
         }
 
         /// <inheritdoc />
