@@ -5,7 +5,7 @@ namespace Icc4c_SimpleExample
 {
     class Example
     {
-        static void ExMain(string[] args)
+        static void Main(string[] args)
         {
             var icc4c = new ICC4cPwmSdkDeviceController(false);
 
@@ -13,9 +13,9 @@ namespace Icc4c_SimpleExample
 
             var connectedDevicesTypes = icc4c.GetConnectedDeviceTypes();
 
-            icc4c.InputStage.ChangeActiveSystem(EChannel.One, EInputSignalStageSystem.StaticInputSignals);
-            icc4c.InputStage.StaticValue.SetDiopter(EChannel.One, 2.45f);
-            icc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.One, 0.5f);
+            icc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
+            icc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, 2.45f);
+            icc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 0.5f);
 
             //And so on...
 

@@ -130,6 +130,11 @@ namespace ICC4cPwmSdk.Device
             return _controller.GetEepromActiveChannel();
         }
 
+        public int GetInstalledChannelFlags()
+        {
+            return _controller.GetDeviceDetectChannelMask();
+        }
+
         public void SetBytes(int index, byte[] inputBytes)
         {
             _controller.SetDeviceEepromBytes(EChannel.Channel0, index, inputBytes);

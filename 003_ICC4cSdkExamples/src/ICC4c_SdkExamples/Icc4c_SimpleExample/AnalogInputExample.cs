@@ -8,7 +8,7 @@ namespace Icc4c_SimpleExample
     /// </summary>
     class AnalogInputExample
     {
-        private static void AnaInMain(string[] args)
+        private static void Main(string[] args)
         {
             // Create a device control object
             var cc4c = new ICC4cPwmSdkDeviceController(false);
@@ -17,16 +17,16 @@ namespace Icc4c_SimpleExample
             cc4c.Connect(30);
 
             // Assign the input signal stage to the analog input
-            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.AnalogInput);
+            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.AnalogInput);
 
             // Set the unit type to Diopter
-            cc4c.InputStage.AnalogInput.SetAnalogInputType(EChannel.ChannelA, EICC4cPwmUnitType.Diopter);
+            cc4c.InputStage.AnalogInput.SetAnalogInputType(EChannel.Channel0, EICC4cPwmUnitType.Diopter);
 
             // Set the analog voltage points in Volts
-            cc4c.InputStage.AnalogInput.SetAnalogInputVoltagePoints(EChannel.ChannelA, new float[] { (float)0.0, (float)10.0 });
+            cc4c.InputStage.AnalogInput.SetAnalogInputVoltagePoints(EChannel.Channel0, new float[] { (float)0.0, (float)10.0 });
 
             // Set the associated value points in Diopters
-            cc4c.InputStage.AnalogInput.SetAnalogInputValuePoints(EChannel.ChannelA, new float[] { (float)-2.0, (float)3.0 });
+            cc4c.InputStage.AnalogInput.SetAnalogInputValuePoints(EChannel.Channel0, new float[] { (float)-2.0, (float)3.0 });
 
             // Save the new configuration to a snapshot
             cc4c.SnapshotManager.SaveSnapshot(2);

@@ -15,7 +15,7 @@ namespace Icc4c_SimpleExample
 
         // Code example for Hall feedback
 
-        private static void SMAMain(string[] args)
+        private static void Main(string[] args)
         {
             // Create a device control object
             var cc4c = new ICC4cPwmSdkDeviceController(false);
@@ -27,10 +27,10 @@ namespace Icc4c_SimpleExample
             List<EConnectedDeviceType> connectedDevices = cc4c.GetConnectedDeviceTypes();
             
             // Set input signal stage to static value
-            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.StaticValue);
+            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
 
             // Set transition time to 3.5 s
-            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.ChannelA, 3.50f);
+            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 3.50f);
 
             string focalPower;
             do
@@ -45,24 +45,24 @@ namespace Icc4c_SimpleExample
                 if (float.TryParse(focalPower, out fp))
                 {
                     // Set focal power to the entered value
-                    cc4c.InputStage.StaticValue.SetDiopter(EChannel.ChannelA, fp);
+                    cc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, fp);
 
                     // write the lens focal power value
                     Console.WriteLine("Set fp to " + fp);
                     Thread.Sleep(1000);
-                    var diopterSettings = cc4c.InputStage.StaticValue.GetDiopter(EChannel.ChannelA);
+                    var diopterSettings = cc4c.InputStage.StaticValue.GetDiopter(EChannel.Channel0);
                     Console.WriteLine("Set point [dpt]" + ":" + diopterSettings);
 
                     // read the signal conditioning stage output
-                    fpValue = cc4c.SignalFlowManager.GetStageOutput(ESignalFlowPath.ChannelA, EStage.InputConditioningStage, EChannel.ChannelA);
+                    fpValue = cc4c.SignalFlowManager.GetStageOutput(ESignalFlowPath.ChannelA, EStage.InputConditioningStage, EChannel.Channel0);
                     Console.WriteLine("FP value [dpt]: " + fpValue);
 
                     // read the output stage current
-                    current = cc4c.OutputStage.GetOutputStageOutputCurrent(EChannel.ChannelA);
+                    current = cc4c.OutputStage.GetOutputStageOutputCurrent(EChannel.Channel0);
                     Console.WriteLine("Current [A]: " + current);
 
                     // read the hall feedback
-                    hallValue = cc4c.SignalFlowManager.HallFeedback.GetNormalisedHallSensor(ESensor.Actuator);
+                    hallValue = cc4c.SignalFlowManager.HallFeedback.GetNormalisedHallSensor(ESensor.Sensor0);
                     Console.WriteLine("Hall value [-]: " + hallValue);
 
                     Console.WriteLine();

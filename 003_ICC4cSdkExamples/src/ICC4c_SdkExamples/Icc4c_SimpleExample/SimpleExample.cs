@@ -24,13 +24,13 @@ namespace Icc4c_SimpleExample
             List<EConnectedDeviceType> connectedDevices = cc4c.GetConnectedDeviceTypes();
             
             // Set input signal stage to static value
-            cc4c.InputStage.ChangeActiveSystem(EChannel.ChannelA, EInputSignalStageSystem.StaticValue);
+            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
 
             // Set focal power to 2.45 D
-            cc4c.InputStage.StaticValue.SetDiopter(EChannel.ChannelA, 2.45f);
+            cc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, 2.45f);
 
             // Set transition time to 0.5 s
-            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.ChannelA, 0.5f);
+            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 0.5f);
 
             cc4c.Disconnect();
         }

@@ -9,7 +9,7 @@ namespace Icc1cExample;
 
 internal class Icc1cExample
 {
-    static void Icc1cMain(string[] args)
+    static void Main(string[] args)
     {
         Console.WriteLine("Starting basic ICC-1C example...");
         Icc1cSdkDeviceController controller;
@@ -118,7 +118,7 @@ internal class Icc1cExample
         //Changing current in loop over max. interval
         Console.WriteLine("Setting static current");
 
-        controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.STATIC_SYSTEM);
+        controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.StaticInput);
 
         var iccCurrentStep = (iccMaximalCurrent - iccMinimalCurrent) / 5;
 
@@ -139,10 +139,10 @@ internal class Icc1cExample
         Console.WriteLine("Running signal generator");
 
         // signal generator works only with static_sys/signalgen_sys types
-        controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.SIGNALGEN_SYSTEM);
+        controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.SignalGenerator);
 
-        controller.InputStage.SignalGenerator.SetUnitType(EICC4cPwmUnitType.A);
-        controller.InputStage.SignalGenerator.SetShape(ESignalGeneratorShape.SINUSOID);
+        controller.InputStage.SignalGenerator.SetUnitType(EICC4cPwmUnitType.Current);
+        controller.InputStage.SignalGenerator.SetShape(ESignalGeneratorShape.Sinusoidal);
         controller.InputStage.SignalGenerator.SetAmplitude(0.2f);
         controller.InputStage.SignalGenerator.SetFrequency(5.0f);
 

@@ -118,10 +118,10 @@ public class EthernetDevice
 
 class Icc4cExample
 {
-    static void Icc4cMain(string[] args)
+    static void Main(string[] args)
     {
         Console.WriteLine("Starting ICC-4C library example...");
-        Icc4cSdkDeviceController? controller;
+        Icc1cSdkDeviceController? controller;
         while (true)
         {
             Console.WriteLine("Select connection: C = COM, E = ETHERNET");
@@ -130,7 +130,7 @@ class Icc4cExample
             if (key.Key == ConsoleKey.C)
             {
                 //Instantiate device to work in COM mode.
-                controller = new Icc4cSdkDeviceController(false);
+                controller = new Icc1cSdkDeviceController(false);
                 Console.WriteLine("What is the COM number of the ICC-4c?");
                 string? strComNumber = Console.ReadLine();
                 int intComNumber;
@@ -145,7 +145,7 @@ class Icc4cExample
             if (key.Key == ConsoleKey.E)
             {
                 //Instantiate device to work in ETHERNET mode.
-                controller = new Icc4cSdkDeviceController(true);
+                controller = new Icc1cSdkDeviceController(true);
                 Console.WriteLine("Static IP or automatic search? A = auto, S = static");
                 key = Console.ReadKey();
                 Console.WriteLine();
@@ -250,7 +250,7 @@ class Icc4cExample
                 var iccCurrentStep = (iccMaximalCurrent - iccMinimalCurrent) / 5;
                 Console.WriteLine("Setting static current");
 
-                controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.STATIC_SYSTEM);
+                controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.StaticInput);
 
                 for (float current = iccMinimalCurrent; current <= iccMaximalCurrent; current += iccCurrentStep)
                 {
@@ -269,10 +269,10 @@ class Icc4cExample
                 Console.WriteLine("Running signal generator");
 
                 // signal generator works only with static_sys/signalgen_sys types
-                controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.SIGNALGEN_SYSTEM);
+                controller.InputStage.ChangeActiveSystem(EInputSignalStageSystem.SignalGenerator);
 
-                controller.InputStage.SignalGenerator.SetUnitType(EICC4cPwmUnitType.A);
-                controller.InputStage.SignalGenerator.SetShape(ESignalGeneratorShape.SINUSOID);
+                controller.InputStage.SignalGenerator.SetUnitType(EICC4cPwmUnitType.Current);
+                controller.InputStage.SignalGenerator.SetShape(ESignalGeneratorShape.Sinusoidal);
                 controller.InputStage.SignalGenerator.SetAmplitude(0.2f);
                 controller.InputStage.SignalGenerator.SetFrequency(5.0f);
 

@@ -70,5 +70,10 @@ namespace ICC4cPwmSdk.Device
         /// </summary>
         /// <returns></returns>
         EChannel GetEepromActiveChannel();
+
+        /// <summary>
+        /// Gets the device-detect channel mask of the board: bit i is set when channel i is installed.
+        /// </summary>
+        int GetInstalledChannelFlags();
     }
 }

@@ -80,6 +80,16 @@ namespace ICC4cPwmSdk.Device
         [Offset(1)]
         FMR20_2CH = 36,
         [Offset(0)]
+        ECM = 37,
+        [Offset(0)]
+        ICM = 38,
+        [Offset(0)]
+        ECL = 39,
+        [Offset(0)]
+        ICL_USB = 40,
+        [Offset(0)]
+        ICL_RS485 = 41,
+        [Offset(0)]
         UNKNOWN = 255,
     }
 }
