@@ -45,7 +45,8 @@ namespace ICC4cPwmSdk.Device
         public ISensorRegisters[] SensorsRegisters =
         {
             new Sensor0Registers(),
-            new Sensor1Registers()
+            new Sensor1Registers(),
+            new Sensor2Registers()
         };
 
         private Stopwatch _ConnectionCheckIntervalStopwatch = new Stopwatch();
