@@ -2117,9 +2117,9 @@ namespace ICC4cPwmSdk.Device
             ChangeActiveChannel(channel);
             var eepromLimits = GetMultipleRegistersValue(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent, EIcc4CRegisters.DeviceEepromMaxPositiveCurrent);
             var boardLimits = GetMultipleRegistersValue(GetChannelRegister(channel).BoardNegativeCurrentLimit, GetChannelRegister(channel).BoardPositiveCurrentLimit);
-            var minimumCurrent = Math.Max(-Math.Abs((float)boardLimits[0].Value), -Math.Abs((float)eepromLimits[0].Value));
+            var minimumCurrent = Math.Max(-Math.Abs(Convert.ToSingle(boardLimits[0].Value)), -Math.Abs((float)eepromLimits[0].Value));
             var maximumCurrent =
-                Math.Min((float)boardLimits[1].Value,
+                Math.Min(Convert.ToSingle(boardLimits[1].Value),
                        (float)eepromLimits[1].Value);
 
             return new CurrentLimitsDto(minimumCurrent, maximumCurrent);
