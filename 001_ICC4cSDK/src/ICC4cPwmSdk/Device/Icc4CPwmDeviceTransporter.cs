@@ -2639,7 +2639,8 @@ namespace ICC4cPwmSdk.Device
                 stageNumber = 80 + stageNumber;
             }
             var stageSFPRegisterNumber = 16384 + stageNumber;
-            return GetSingleRegisterValueFloat((EIcc4CRegisters)stageSFPRegisterNumber);
+            var value = GetSingleRegisterValueBytes((EIcc4CRegisters)stageSFPRegisterNumber).Value;
+            return value == null ? float.NaN : BitConverter.Int32BitsToSingle((int)value);
         }
 
         /// <inheritdoc />
