@@ -2429,7 +2429,7 @@ namespace ICC4cPwmSdk.Device
                 Array.Copy(valueAsBytes, 0, valuesAsBytes, valueIndex * 4, 4);
             }
 
-            return SetVpmBytes(GetChannelRegister(channel).GetVpmMemoryIndex(numberOfPoints) + requiredStartIndex + GetMessageOffset(messageIndex),
+            return SetVpmBytes(GetChannelRegister(channel).GetVpmMemoryIndex(numberOfPoints) + requiredStartIndex * 4 + GetMessageOffset(messageIndex),
                     valuesAsBytes);
         }
 
