@@ -590,6 +590,10 @@ namespace ICC4cPwmSdk.Device
             {
                 return EIcc4cControlModeSystems.FocalPowerMode;
             }
+            if (system == (int) registers.ControlModeStagePIDId)
+            {
+                return EIcc4cControlModeSystems.PID;
+            }
 
             return EIcc4cControlModeSystems.CurrentMode;
         }
