@@ -45,7 +45,8 @@ namespace ICC4cPwmSdk.Device
         public ISensorRegisters[] SensorsRegisters =
         {
             new Sensor0Registers(),
-            new Sensor1Registers()
+            new Sensor1Registers(),
+            new Sensor2Registers()
         };
 
         private Stopwatch _ConnectionCheckIntervalStopwatch = new Stopwatch();
@@ -588,6 +589,10 @@ namespace ICC4cPwmSdk.Device
             if (system == (int) registers.ControlModeStageFocalPowerId)
             {
                 return EIcc4cControlModeSystems.FocalPowerMode;
+            }
+            if (system == (int) registers.ControlModeStagePIDId)
+            {
+                return EIcc4cControlModeSystems.PID;
             }
 
             return EIcc4cControlModeSystems.CurrentMode;
@@ -2116,9 +2121,9 @@ namespace ICC4cPwmSdk.Device
             ChangeActiveChannel(channel);
             var eepromLimits = GetMultipleRegistersValue(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent, EIcc4CRegisters.DeviceEepromMaxPositiveCurrent);
             var boardLimits = GetMultipleRegistersValue(GetChannelRegister(channel).BoardNegativeCurrentLimit, GetChannelRegister(channel).BoardPositiveCurrentLimit);
-            var minimumCurrent = Math.Max(-Math.Abs((float)boardLimits[0].Value), -Math.Abs((float)eepromLimits[0].Value));
+            var minimumCurrent = Math.Max(-Math.Abs(Convert.ToSingle(boardLimits[0].Value)), -Math.Abs((float)eepromLimits[0].Value));
             var maximumCurrent =
-                Math.Min((float)boardLimits[1].Value,
+                Math.Min(Convert.ToSingle(boardLimits[1].Value),
                        (float)eepromLimits[1].Value);
 
             return new CurrentLimitsDto(minimumCurrent, maximumCurrent);
@@ -2428,7 +2433,7 @@ namespace ICC4cPwmSdk.Device
                 Array.Copy(valueAsBytes, 0, valuesAsBytes, valueIndex * 4, 4);
             }
 
-            return SetVpmBytes(GetChannelRegister(channel).GetVpmMemoryIndex(numberOfPoints) + requiredStartIndex + GetMessageOffset(messageIndex),
+            return SetVpmBytes(GetChannelRegister(channel).GetVpmMemoryIndex(numberOfPoints) + requiredStartIndex * 4 + GetMessageOffset(messageIndex),
                     valuesAsBytes);
         }
 
@@ -2638,7 +2643,8 @@ namespace ICC4cPwmSdk.Device
                 stageNumber = 80 + stageNumber;
             }
             var stageSFPRegisterNumber = 16384 + stageNumber;
-            return GetSingleRegisterValueFloat((EIcc4CRegisters)stageSFPRegisterNumber);
+            var value = GetSingleRegisterValueBytes((EIcc4CRegisters)stageSFPRegisterNumber).Value;
+            return value == null ? float.NaN : BitConverter.Int32BitsToSingle((int)value);
         }
 
         /// <inheritdoc />
