@@ -1,0 +1,74 @@
+using System.Diagnostics;
+using System.Reflection;
+using ICC4cPwmSdk.Device;
+using ICC4cPwmSdk.Device.Registers;
+using ICC4cPwmSdk.Dtos;
+using Xunit;
+
+namespace ICC4cSdk.Tests
+{
+    /// <summary>
+    /// Job D: the 003 examples that read no key, run from their Main against the stand-in over the serial port they
+    /// name, then what they left on the board read over Ethernet.
+    /// </summary>
+    public class ExampleTests
+    {
+        private static void RunExample(string name, int comPort)
+        {
+            using (Process socat = BoardStandIn.LinkSerialPort(comPort))
+            {
+                try
+                {
+                    Assembly.Load("ICC4cSdkExamples").GetType("Icc4c_SimpleExample." + name, true)
+                        .GetMethod("Main", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { new string[0] });
+                }
+                finally
+                {
+                    socat.Kill();
+                    socat.WaitForExit();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("SimpleExample")]
+        [InlineData("Example")]
+        public void StaticDiopterExampleLeavesItOnChannel0(string name)
+        {
+            using (var board = new BoardConnection())
+            {
+                board.Sdk.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.SignalGenerator);
+                board.Sdk.StaticValue.SetDiopter(EChannel.Channel0, 0f);
+            }
+
+            RunExample(name, 10);
+
+            using (var board = new BoardConnection())
+            {
+                Assert.Equal(EInputSignalStageSystem.StaticInput, board.Sdk.InputStage.GetActiveSystem(EChannel.Channel0));
+                Assert.Equal(2.45f, board.Sdk.StaticValue.GetDiopter(EChannel.Channel0));
+                Assert.Equal(0.5f, board.Sdk.OffsetAndScale.GetTransitionRate(EChannel.Channel0));
+            }
+        }
+
+        [Fact]
+        public void AnalogInputExampleMakesSnapshot2TheStartup()
+        {
+            RunExample("AnalogInputExample", 30);
+
+            using (var board = new BoardConnection())
+            {
+                Assert.Equal(2, board.Sdk.SnapshotManager.ReadStartupSnapshotNumber());
+                Assert.Equal(BoardConnection.ToBytes(0f, 10f),
+                    board.Sdk.GetVector((int)EIcc4cVectorMap.InputStageAnalogInputVoltageVectorChannel0, 0, 8));
+                Assert.Equal(BoardConnection.ToBytes(-2f, 3f),
+                    board.Sdk.GetVector((int)EIcc4cVectorMap.InputStageAnalogInputVoltageValuesChannel0, 0, 8));
+
+                board.Sdk.AnalogInput.SetAnalogInputType(EChannel.Channel0, EICC4cPwmUnitType.Current);
+                Assert.True(board.Sdk.SnapshotManager.LoadSnapshot(2));
+                Assert.Equal(EICC4cPwmUnitType.Diopter, board.Sdk.AnalogInput.GetAnalogInputType(EChannel.Channel0));
+            }
+        }
+    }
+}
