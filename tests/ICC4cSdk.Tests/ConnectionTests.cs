@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Threading;
 using ICC4cPwmSdk.Device;
 using ICC4cPwmSdk.Dtos;
 using Xunit;
@@ -23,6 +24,19 @@ namespace ICC4cSdk.Tests
             Assert.Equal(7, sdk.Status.GetBoardFirmwareMinorVersion());
             Assert.Equal(new[] { EConnectedDeviceType.XPR20, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED }, sdk.GetConnectedDeviceTypes());
             Assert.True(sdk.IsConnected());
+
+            // back to simple mode and to pro mode again
+            Assert.True(sdk.ChangeModeToSimple());
+            Assert.True(sdk.ChangeModeToPro());
+            Assert.Equal(7, sdk.Status.GetBoardFirmwareMinorVersion());
+
+            // the board leaves for its DFU mode and closes the connection; a reconnect opens it again
+            Assert.True(sdk.GoToDfuMode());
+            Thread.Sleep(200);
+            Assert.False(sdk.IsConnected());
+            Assert.True(sdk.Reconnect());
+            Assert.True(sdk.ChangeModeToPro());
+            Assert.Equal("ICC4C001", sdk.GetElectronicSerialNumber());
 
             sdk.Disconnect();
             Assert.False(sdk.IsConnected());
