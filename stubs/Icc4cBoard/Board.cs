@@ -25,6 +25,9 @@ namespace Icc4cBoard
         /// <summary>Serial number of the board (UDP search answer).</summary>
         public string SerialNumber { get; set; }
 
+        /// <summary>Pro mode (frames) rather than simple mode; simple at start, kept from one connection to the next.</summary>
+        public bool Pro { get; set; }
+
         #region Store
 
         /// <summary>Value registers (4 bytes big-endian) of the board (channel -1) or of a channel.</summary>

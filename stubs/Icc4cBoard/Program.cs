@@ -41,36 +41,42 @@ namespace Icc4cBoard
 
             while (true)
             {
-                try
-                {
-                    using (TcpClient client = listener.AcceptTcpClient())
-                        Serve(board, client.GetStream());
-                }
-                catch (Exception e) when (e is IOException || e is SocketException)
-                {
-                    // the client went away: wait for the next one
-                }
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => Serve(board, client)) { IsBackground = true }.Start();
             }
         }
 
-        /// <summary>Serves one client until it closes or sends GoToDfu; each connection starts in simple mode.</summary>
-        private static void Serve(Board board, NetworkStream stream)
+        /// <summary>Serves one client, beside the others, until it closes or sends GoToDfu.</summary>
+        private static void Serve(Board board, TcpClient client)
         {
             var buffer = new List<byte>();
             var chunk = new byte[4096];
-            bool pro = false;
             int read;
 
-            while ((read = stream.Read(chunk, 0, chunk.Length)) > 0)
+            try
             {
-                buffer.AddRange(chunk.Take(read));
-                if (!Process(board, stream, buffer, ref pro))
-                    return;
+                using (client)
+                {
+                    NetworkStream stream = client.GetStream();
+                    while ((read = stream.Read(chunk, 0, chunk.Length)) > 0)
+                    {
+                        buffer.AddRange(chunk.Take(read));
+                        lock (board)
+                        {
+                            if (!Process(board, stream, buffer))
+                                return;
+                        }
+                    }
+                }
+            }
+            catch (Exception e) when (e is IOException || e is SocketException)
+            {
+                // the client went away
             }
         }
 
         /// <summary>Handles the complete frames and text lines in the buffer; false on GoToDfu.</summary>
-        private static bool Process(Board board, NetworkStream stream, List<byte> buffer, ref bool pro)
+        private static bool Process(Board board, NetworkStream stream, List<byte> buffer)
         {
             while (buffer.Count > 0)
             {
@@ -91,10 +97,10 @@ namespace Icc4cBoard
 
                     if (frame.SequenceEqual(Zendalin.ChangeModeToSimpleMessage))
                     {
-                        pro = false;
+                        board.Pro = false;
                         Write(stream, board.Ack(ECommandId.SetValue));
                     }
-                    else if (pro && board.HandleFrame(frame) is byte[] answer)
+                    else if (board.Pro && board.HandleFrame(frame) is byte[] answer)
                     {
                         Write(stream, answer);
                     }
@@ -118,11 +124,14 @@ namespace Icc4cBoard
                 buffer.RemoveRange(0, newline + 1);
 
                 if (text.EndsWith(Zendalin.GoToDfuMessage, StringComparison.Ordinal))
+                {
+                    board.Pro = false; // the board starts again in simple mode
                     return false;
-                if (!pro && text.EndsWith(Zendalin.StartMessage, StringComparison.Ordinal))
+                }
+                if (!board.Pro && text.EndsWith(Zendalin.StartMessage, StringComparison.Ordinal))
                     stream.Write(Encoding.ASCII.GetBytes(Zendalin.StartAnswer));
-                else if (!pro && text.EndsWith(Zendalin.GoToProMessage, StringComparison.Ordinal))
-                    pro = true;
+                else if (!board.Pro && text.EndsWith(Zendalin.GoToProMessage, StringComparison.Ordinal))
+                    board.Pro = true;
             }
 
             return true;

@@ -25,6 +25,10 @@ namespace ICC4cSdk.Tests
             Assert.Equal(new[] { EConnectedDeviceType.XPR20, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED }, sdk.GetConnectedDeviceTypes());
             Assert.True(sdk.IsConnected());
 
+            // a reconnect while connected finds the board still in pro mode
+            Assert.True(sdk.Reconnect());
+            Assert.Equal("ICC4C001", sdk.GetElectronicSerialNumber());
+
             // back to simple mode and to pro mode again
             Assert.True(sdk.ChangeModeToSimple());
             Assert.True(sdk.ChangeModeToPro());
