@@ -22,7 +22,7 @@ namespace ICC4cSdk.Tests
             Assert.Equal("ICC4C001", sdk.GetElectronicSerialNumber());
             Assert.Equal(2, sdk.Status.GetBoardFirmwareMajorVersion());
             Assert.Equal(7, sdk.Status.GetBoardFirmwareMinorVersion());
-            Assert.Equal(new[] { EConnectedDeviceType.XPR20, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED }, sdk.GetConnectedDeviceTypes());
+            Assert.Equal(new[] { EConnectedDeviceType.ECM, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED, EConnectedDeviceType.DISCONNECTED }, sdk.GetConnectedDeviceTypes());
             Assert.True(sdk.IsConnected());
 
             // a reconnect while connected finds the board still in pro mode

@@ -118,8 +118,8 @@ namespace ICC4cSdk.Tests
         public void B_LensOnChannel0()
         {
             Assert.Equal("EL000042", _sdk.GetLensSerialNumber());
-            Assert.Equal(EConnectedDeviceType.XPR20, _sdk.GetLensType());
-            Assert.Equal(EConnectedDeviceType.XPR20, _sdk.MiscFeatures.GetDeviceType());
+            Assert.Equal(EConnectedDeviceType.ECM, _sdk.GetLensType());
+            Assert.Equal(EConnectedDeviceType.ECM, _sdk.MiscFeatures.GetDeviceType());
         }
     }
 }

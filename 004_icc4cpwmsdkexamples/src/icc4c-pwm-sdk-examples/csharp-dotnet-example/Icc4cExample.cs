@@ -220,8 +220,7 @@ class Icc4cExample
             EConnectedDeviceType[] lensesTypes = { ECM, ICM, ECL, ICL_USB, ICL_RS485 };
             //Get all the devices alongside with their indexes.
             var deviceIndexPairs = 
-                Enum.GetValues(typeof(EConnectedDeviceType))
-                .Cast<EConnectedDeviceType>()
+                new[] { deviceType }
                 .Select((device, index) => (device, index));
 
             //Filter out devices and their indexes of connected lenses.
