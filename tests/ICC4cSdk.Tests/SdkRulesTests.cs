@@ -27,6 +27,12 @@ namespace ICC4cSdk.Tests
                 Assert.Equal(2.45f, sdk.StaticValue.GetDiopter(EChannel.Channel1));
                 Assert.Equal(0f, sdk.StaticValue.GetDiopter(EChannel.Channel0));
 
+                sdk.StaticValue.SetDiopter(EChannel.Channel0, 0.75f);
+                Assert.True(sdk.SnapshotManager.SaveSnapshot(1));
+                sdk.StaticValue.SetDiopter(EChannel.Channel0, -0.5f);
+                Assert.True(sdk.SnapshotManager.LoadSnapshot(1));
+                Assert.Equal(0.75f, sdk.StaticValue.GetDiopter(EChannel.Channel0));
+
                 sdk.Status.SetEepromActiveChannel(EChannel.Channel2);
                 Assert.Equal(EChannel.Channel2, sdk.Status.GetEepromActiveChannel());
 

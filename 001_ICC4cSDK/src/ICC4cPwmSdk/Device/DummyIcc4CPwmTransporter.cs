@@ -18,12 +18,14 @@ namespace ICC4cPwmSdk.Device
         }
 
         /// <summary>
-        /// Driver that answers every frame from memory: what was written is read back, the rest reads 0.
+        /// Driver that answers every frame from memory: what was written is read back, the rest reads 0; a snapshot keeps a copy.
         /// </summary>
         private class DummyIcc4CPwmDeviceDriver : IIcc4CPwmDeviceDriver
         {
-            private readonly Dictionary<int, byte[]> _registers = new Dictionary<int, byte[]>();
-            private readonly Dictionary<int, byte[]> _vectors = new Dictionary<int, byte[]>();
+            private Dictionary<int, byte[]> _registers = new Dictionary<int, byte[]>();
+            private Dictionary<int, byte[]> _vectors = new Dictionary<int, byte[]>();
+            private readonly Dictionary<int, (Dictionary<int, byte[]> Registers, Dictionary<int, byte[]> Vectors)> _snapshots =
+                new Dictionary<int, (Dictionary<int, byte[]> Registers, Dictionary<int, byte[]> Vectors)>();
             private readonly IMessageCrcManager _messageCrcManager = new MessageCrcManager();
             private bool _isConnected;
 
@@ -75,6 +77,13 @@ namespace ICC4cPwmSdk.Device
                     case ECommandId.GetVector:
                         answer.AddRange(Vector(Id(payload, 0), Id(payload, 2) + payload[4]).Skip(Id(payload, 2)).Take(payload[4]));
                         break;
+                    case ECommandId.StoreSnapshotConfiguration:
+                        _snapshots[payload[0]] = (Copy(_registers), Copy(_vectors));
+                        break;
+                    case ECommandId.LoadSnapshotConfiguration:
+                        if (_snapshots.TryGetValue(payload[0], out var snapshot))
+                            (_registers, _vectors) = (Copy(snapshot.Registers), Copy(snapshot.Vectors));
+                        break;
                 }
 
                 byte[] response = new byte[] { 0x7E, 0x00, message[2], (byte)answer.Count }.Concat(answer).Concat(new byte[] { 0, 0, 0x7E }).ToArray();
@@ -83,6 +92,9 @@ namespace ICC4cPwmSdk.Device
             }
 
             private static int Id(byte[] payload, int index) => (payload[index] << 8) | payload[index + 1];
+
+            private static Dictionary<int, byte[]> Copy(Dictionary<int, byte[]> values) =>
+                values.ToDictionary(pair => pair.Key, pair => (byte[])pair.Value.Clone());
 
             private byte[] Register(int id) => _registers.TryGetValue(id, out byte[] value) ? value : new byte[4];
 
