@@ -1,4 +1,6 @@
+using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using ICC4cPwmSdk.Device;
 using ICC4cPwmSdk.Device.Registers;
@@ -49,6 +51,31 @@ namespace ICC4cSdk.Tests
                 Assert.Equal(EInputSignalStageSystem.StaticInput, board.Sdk.InputStage.GetActiveSystem(EChannel.Channel0));
                 Assert.Equal(2.45f, board.Sdk.StaticValue.GetDiopter(EChannel.Channel0));
                 Assert.Equal(0.5f, board.Sdk.OffsetAndScale.GetTransitionRate(EChannel.Channel0));
+            }
+        }
+
+        [Fact]
+        public void SmaExampleSetsTheTypedFocalPowers()
+        {
+            TextReader input = Console.In;
+            TextWriter output = Console.Out;
+            var printed = new StringWriter();
+            Console.SetIn(new StringReader("1.5\nabc\nq\n"));
+            Console.SetOut(printed);
+            try
+            {
+                RunExample("SMAExample", 14);
+            }
+            finally
+            {
+                Console.SetIn(input);
+                Console.SetOut(output);
+            }
+
+            Assert.Contains("Set point [dpt]:1.5", printed.ToString());
+            using (var board = new BoardConnection())
+            {
+                Assert.Equal(1.5f, board.Sdk.StaticValue.GetDiopter(EChannel.Channel0));
             }
         }
 

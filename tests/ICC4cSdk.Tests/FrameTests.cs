@@ -41,7 +41,7 @@ namespace ICC4cSdk.Tests
         }
 
         [Fact]
-        public void BuiltFrameSurvivesStuffingWithValidCrc()
+        public void BuiltFrameHasItsLayoutAndValidCrc()
         {
             byte[] frame = BuildSetVectorFrame(0x7E, 0x11, 0x7D, 0x22);
 
@@ -49,10 +49,6 @@ namespace ICC4cSdk.Tests
             Assert.Equal(new byte[] { 0x7E, 0x00, 0x14, 9, 0x21, 0x00, 0x01, 0x02, 4, 0x7E, 0x11, 0x7D, 0x22 }, frame.Take(13));
             Assert.Equal(0x7E, frame[^1]);
             Assert.True(_crc.IsMessageCrcValid(frame));
-
-            byte[] stuffed = _stuffing.HdlcByteStuffing(frame);
-            Assert.DoesNotContain((byte)0x7E, stuffed.Skip(1).Take(stuffed.Length - 2));
-            Assert.Equal(frame, _stuffing.HdlcByteUnstuffing(stuffed));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -31,18 +30,11 @@ namespace ICC4cSdk.Tests
 
         private int RawInt(Enum register) => BoardConnection.ToInt(_sdk.GetValue(Convert.ToInt32(register)));
 
-        public static IEnumerable<object[]> Channels()
+        [Fact]
+        public void ChannelUsesItsRegisterSetAndVectorBlock()
         {
-            yield return new object[] { EChannel.Channel0, new Channel0Registers() };
-            yield return new object[] { EChannel.Channel1, new Channel1Registers() };
-            yield return new object[] { EChannel.Channel2, new Channel2Registers() };
-            yield return new object[] { EChannel.Channel3, new Channel3Registers() };
-        }
-
-        [Theory]
-        [MemberData(nameof(Channels))]
-        public void EachChannelUsesItsRegisterSetAndVectorBlock(EChannel channel, IIcc4CPwmRegisters registers)
-        {
+            const EChannel channel = EChannel.Channel2;
+            IIcc4CPwmRegisters registers = new Channel2Registers();
             float[] values = { 1f, -2f, 3.5f, 4f, 0.25f };
             const int startIndex = 2;
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GeneralModuleCore.Services
 {
     /// <summary>
@@ -22,10 +24,7 @@ namespace GeneralModuleCore.Services
         /// <returns>A byte array containing the KMX response with HDLC byte stuffing removed</returns>
         byte[] HdlcByteUnstuffing(byte[] response);
     }
-}
 
-namespace GeneralModuleCore.Services
-{
     /// <summary>
     /// HDLC byte stuffing of the bytes between the two frame flags: 0x7E becomes 7D 5E, 0x7D becomes 7D 5D.
     /// </summary>
@@ -38,7 +37,7 @@ namespace GeneralModuleCore.Services
         /// <inheritdoc />
         public byte[] HdlcByteStuffing(byte[] message)
         {
-            var stuffed = new System.Collections.Generic.List<byte> { message[0] };
+            var stuffed = new List<byte> { message[0] };
 
             for (int i = 1; i < message.Length - 1; i++)
             {
@@ -60,7 +59,7 @@ namespace GeneralModuleCore.Services
         /// <inheritdoc />
         public byte[] HdlcByteUnstuffing(byte[] response)
         {
-            var unstuffed = new System.Collections.Generic.List<byte>();
+            var unstuffed = new List<byte>();
 
             for (int i = 0; i < response.Length; i++)
             {

@@ -95,10 +95,6 @@ namespace ICC4cPwmSdk.Device.Registers
         EIcc4CRegisters OutputCoefficientNumber { get; }
         EIcc4CRegisters FilterInputValue { get; }
         EIcc4CRegisters FilterOutputValue { get; }
-        EIcc4CRegisters FilterOutputValueF1 { get; }
-        EIcc4CRegisters FilterOutputValueF2 { get; }
-        EIcc4CRegisters FilterOutputValueF3 { get; }
-        EIcc4CRegisters FilterOutputValueF4 { get; }
         EIcc4cVectorMap FilterInputCoefficientsVector { get; }
         EIcc4cVectorMap FilterOutputCoefficientsVector { get; }
         EIcc4CRegisters InputStageAnalogInputId { get; }
@@ -111,20 +107,6 @@ namespace ICC4cPwmSdk.Device.Registers
         EIcc4CRegisters PidDGainChannel { get; }
         EIcc4CRegisters PidMinimumOutputChannel { get; }
         EIcc4CRegisters PidMaximumOutputChannel { get; }
-        EIcc4CRegisters PidMinimumIntegralChannel { get; }
-        EIcc4CRegisters PidMaximumIntegralChannel { get; }
-        EIcc4CRegisters PidDesiredSetPointChannel { get; }
-        EIcc4CRegisters PidApChannel { get; }
-        EIcc4CRegisters PidBpChannel { get; }
-        EIcc4CRegisters PidCpChannel { get; }
-        EIcc4CRegisters PidAiChannel { get; }
-        EIcc4CRegisters PidBiChannel { get; }
-        EIcc4CRegisters PidCiChannel { get; }
-        EIcc4CRegisters PidAdChannel { get; }
-        EIcc4CRegisters PidBdChannel { get; }
-        EIcc4CRegisters PidCdChannel { get; }
-        EIcc4CRegisters PidGaingSchedulingVariableChannel { get; }
-        EIcc4CRegisters PidEnableDerivateTermFilterChannel { get; }
         EIcc4CRegisters PidCutOffFrequencyChannel { get; }
         EIcc4CRegisters InputStageSignalGeneratorTriggerTimeShift { get; }
         EIcc4CRegisters InputStageSignalGeneratorTriggerDutyCycle { get; }
