@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using ICC4cPwmSdk.Device;
 using ICC4cPwmSdk.Device.Registers;
 using ICC4cPwmSdk.Dtos;
@@ -10,7 +12,7 @@ using Xunit;
 namespace ICC4cSdk.Tests
 {
     /// <summary>
-    /// Job D: the 003 examples that read no key, run from their Main against the stand-in over the serial port they
+    /// Job D: the 003 examples, run from their Main against the stand-in over the serial port they
     /// name, then what they left on the board read over Ethernet.
     /// </summary>
     public class ExampleTests
@@ -76,6 +78,26 @@ namespace ICC4cSdk.Tests
             using (var board = new BoardConnection())
             {
                 Assert.Equal(1.5f, board.Sdk.StaticValue.GetDiopter(EChannel.Channel0));
+            }
+        }
+
+        [Fact]
+        public void VpmExampleLoadsThePatternAndArmsItOnChannel0()
+        {
+            using (var board = new BoardConnection())
+            {
+                board.Sdk.InputStage.ArbitraryVector.SwitchArbitraryVector(EChannel.Channel0, false);
+                // the example then waits for Q: with no console to read, its ReadKey fails and the run ends there
+                Task.Run(() => RunExample("VpmExample", 12));
+
+                for (var stopwatch = Stopwatch.StartNew(); stopwatch.ElapsedMilliseconds < 15000
+                     && !board.Sdk.InputStage.ArbitraryVector.IsRunning(EChannel.Channel0); Thread.Sleep(100))
+                {
+                }
+
+                Assert.True(board.Sdk.InputStage.ArbitraryVector.IsRunning(EChannel.Channel0));
+                Assert.Equal(new[] { 0.00f, 0.25f, 0.50f, 0.75f, 1.00f, 2.00f },
+                    board.Sdk.VectorPatternMemory.GetInputSignalVectorPatternValues(EChannel.Channel0));
             }
         }
 

@@ -52,7 +52,7 @@ namespace Icc4c_SimpleExample
             cc4c.InputStage.ArbitraryVector.SetSampleRate(EChannel.Channel0, 5.00f);
 
             // Allow the device to react to the external signal input stage trigger
-            cc4c.InputStage.ArbitraryVector.SwitchArbitraryVector(EChannel.Channel0, false);
+            cc4c.InputStage.ArbitraryVector.SwitchArbitraryVector(EChannel.Channel0, true);
             while (true)
             {
                 if (Console.ReadKey().Key == ConsoleKey.Q)
