@@ -170,7 +170,7 @@ namespace ICC4cPwmSdk.Device
                 channel,
                 () =>
                 {
-                    var serialNumberBytes = GetVectorBytes((int) EIcc4CRegisters.DeviceEepromSerialNumber, 0, 8);
+                    var serialNumberBytes = GetVectorBytes((int) EZendalinRegisters.DeviceSerialNumber, 0, 8);
 
                     return serialNumberBytes == null
                         ? null

@@ -6,7 +6,7 @@ namespace ICC4cPwmSdk.Device.Registers
     {
         protected override EChannel Channel => EChannel.Channel1;
 
-        public EIcc4CRegisters BoardPositiveCurrentLimit => EIcc4CRegisters.BoardEepromFeedbackMode;
+        public EIcc4CRegisters BoardPositiveCurrentLimit => EIcc4CRegisters.PositiveCurrentLimitCH1;
         public EIcc4CRegisters BoardNegativeCurrentLimit => EIcc4CRegisters.NegativeCurrentLimitCH1;
 
         public EIcc4CRegisters InputSignalStageSystem => EIcc4CRegisters.InputSignalStageSystemChannel1;

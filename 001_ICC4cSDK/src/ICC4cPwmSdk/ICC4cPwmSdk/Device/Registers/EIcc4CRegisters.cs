@@ -105,7 +105,7 @@ namespace ICC4cPwmSdk.Device.Registers
         BoardEepromParsingResult = 0x2019,
 
         [Description("int")]
-        BoardEepromFeedbackMode = 0x201C,
+        BoardEepromFeedbackMode = 0x2022,
 
         // REQ-43405 - O
         [Description("int")] // Unit: current
@@ -155,9 +155,6 @@ namespace ICC4cPwmSdk.Device.Registers
         // REQ-27432 - M
         [Description("int")]
         DeviceEepromVersion = 0x2101,
-
-        [Description("string")] // vector, as EZendalinRegisters.DeviceSerialNumber
-        DeviceEepromSerialNumber = 0x2101,
 
         // REQ-32942 - M
         [Description("int")]
