@@ -80,12 +80,12 @@ namespace GeneralModuleCore.Device.ElE4
         /// Converts the byte array to string.
         /// </summary>
         /// <param name="bytes">The bytes.</param>
-        /// <returns>Text from a byte array</returns>
+        /// <returns>Text from a byte array, or null when there is no array</returns>
         private static string ByteArrayToString(byte[] bytes)
         {
             UTF8Encoding utF8Encoding = new UTF8Encoding();
 
-            return utF8Encoding.GetString(bytes);
+            return bytes == null ? null : utF8Encoding.GetString(bytes);
         }
     }
 }
