@@ -57,25 +57,25 @@ namespace ICC4cPwmSdk.Device
                 switch ((ECommandId)message[2])
                 {
                     case ECommandId.SetValue:
-                        _registers[Id(payload, 0)] = payload.Skip(2).Take(4).ToArray();
+                        _registers[ReadUInt16(payload, 0)] = payload.Skip(2).Take(4).ToArray();
                         break;
                     case ECommandId.GetValue:
-                        answer.AddRange(Register(Id(payload, 0)));
+                        answer.AddRange(Register(ReadUInt16(payload, 0)));
                         break;
                     case ECommandId.SetMultipleValues:
-                        for (int i = 0, count = Id(payload, 0); i < count; i++)
-                            _registers[Id(payload, 2 + 2 * i)] = payload.Skip(2 + 2 * count + 4 * i).Take(4).ToArray();
+                        for (int i = 0, count = ReadUInt16(payload, 0); i < count; i++)
+                            _registers[ReadUInt16(payload, 2 + 2 * i)] = payload.Skip(2 + 2 * count + 4 * i).Take(4).ToArray();
                         break;
                     case ECommandId.GetMultipleValues:
                         answer.AddRange(payload.Take(2));
-                        for (int i = 0; i < Id(payload, 0); i++)
-                            answer.AddRange(Register(Id(payload, 2 + 2 * i)));
+                        for (int i = 0; i < ReadUInt16(payload, 0); i++)
+                            answer.AddRange(Register(ReadUInt16(payload, 2 + 2 * i)));
                         break;
                     case ECommandId.SetVector:
-                        payload.Skip(5).ToArray().CopyTo(Vector(Id(payload, 0), Id(payload, 2) + payload[4]), Id(payload, 2));
+                        payload.Skip(5).ToArray().CopyTo(Vector(ReadUInt16(payload, 0), ReadUInt16(payload, 2) + payload[4]), ReadUInt16(payload, 2));
                         break;
                     case ECommandId.GetVector:
-                        answer.AddRange(Vector(Id(payload, 0), Id(payload, 2) + payload[4]).Skip(Id(payload, 2)).Take(payload[4]));
+                        answer.AddRange(Vector(ReadUInt16(payload, 0), ReadUInt16(payload, 2) + payload[4]).Skip(ReadUInt16(payload, 2)).Take(payload[4]));
                         break;
                     case ECommandId.StoreSnapshotConfiguration:
                         _snapshots[payload[0]] = (Copy(_registers), Copy(_vectors));
@@ -91,7 +91,7 @@ namespace ICC4cPwmSdk.Device
                 return response;
             }
 
-            private static int Id(byte[] payload, int index) => (payload[index] << 8) | payload[index + 1];
+            private static int ReadUInt16(byte[] payload, int index) => (payload[index] << 8) | payload[index + 1];
 
             private static Dictionary<int, byte[]> Copy(Dictionary<int, byte[]> values) =>
                 values.ToDictionary(pair => pair.Key, pair => (byte[])pair.Value.Clone());

@@ -23,9 +23,7 @@ namespace ICC4cPwmSdk.Device
 
         public static EPwmFrequency ConvertIntToEPwmFrequency(int value)
         {
-            Type enumType = typeof(EPwmFrequency);
-
-            foreach (EPwmFrequency frequency in Enum.GetValues(enumType))
+            foreach (EPwmFrequency frequency in Enum.GetValues(typeof(EPwmFrequency)))
             {
                 if (value == frequency.ConvertEPwmFrequencyToInt())
                     return frequency;

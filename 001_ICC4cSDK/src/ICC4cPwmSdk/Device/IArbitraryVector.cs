@@ -83,11 +83,11 @@ namespace ICC4cPwmSdk.Device
 
         int GetExternalTriggerDivider(EChannel channel);
 
-        void SetExternalTriggerOffset(EChannel channel, int divider);
+        void SetExternalTriggerOffset(EChannel channel, int offset);
 
         int GetExternalTriggerOffset(EChannel channel);
 
-        void SetExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox enabled);
+        void SetExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox gpio);
         EExternalTriggerGpiox GetExternalTriggerGpio(EChannel channel);
     }
 }

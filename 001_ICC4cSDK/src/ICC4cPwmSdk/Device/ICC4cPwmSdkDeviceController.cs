@@ -476,9 +476,9 @@ namespace ICC4cPwmSdk.Device
 			return _controller.GetInputSignalVectorPatternExternalTriggerDivider(channel);
 		}
 
-		public void SetExternalTriggerOffset(EChannel channel, int divider)
+		public void SetExternalTriggerOffset(EChannel channel, int offset)
 		{
-			_controller.SetInputSignalVectorPatternExternalTriggerOffset(channel, divider);
+			_controller.SetInputSignalVectorPatternExternalTriggerOffset(channel, offset);
 		}
 
 		public int GetExternalTriggerOffset(EChannel channel)
@@ -745,9 +745,9 @@ namespace ICC4cPwmSdk.Device
 			_controller.SetLinearizationCoefficients(sensor, c, d1, d2, d3, d4, e);
 		}
 
-		public void SetOutputConditioningStageSystem(EChannel channel, EOutputConditioningStageSystem filter)
+		public void SetOutputConditioningStageSystem(EChannel channel, EOutputConditioningStageSystem system)
 		{
-			_controller.SetOutputConditioningStageSystem(channel, filter);
+			_controller.SetOutputConditioningStageSystem(channel, system);
 		}
 
 		public void SetPidFilterCutOffFrequencyOnChannel(EChannel channel, float frequency)

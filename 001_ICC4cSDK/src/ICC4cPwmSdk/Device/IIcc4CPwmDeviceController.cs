@@ -60,7 +60,7 @@ namespace ICC4cPwmSdk.Device
 
 		void SetInputSignalVectorPatternSamplingFrequency(EChannel channel, float samplingFrequency);
 
-		void SetInputSignalVectorPatternValues(EChannel channel0, IList<float> values, int requiredStartIndex = 0, bool isSecondPart = false);
+		void SetInputSignalVectorPatternValues(EChannel channel, IList<float> values, int requiredStartIndex = 0, bool isSecondPart = false);
 
 		void ReparseDeviceEeprom(EChannel channel);
 
@@ -176,7 +176,7 @@ namespace ICC4cPwmSdk.Device
 
 		EExternalTriggerGpiox GetInputSignalVectorPatternExternalTriggerGpio(EChannel channel);
 
-		void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox enabled);
+		void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox gpio);
 
 		EICC4cPwmUnitType GetInputSignalSignalGeneratorUnit(EChannel channel);
 

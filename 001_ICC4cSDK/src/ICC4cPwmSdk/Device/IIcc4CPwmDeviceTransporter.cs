@@ -35,7 +35,7 @@ namespace ICC4cPwmSdk.Device
 
         void SetInputSignalVectorPatternSamplingFrequency(EChannel channel, float samplingFrequency);
 
-        bool SetInputSignalVectorPatternValues(EChannel channel0, IList<float> values, int requiredStartIndex, bool isSecondStartIndex);
+        bool SetInputSignalVectorPatternValues(EChannel channel, IList<float> values, int requiredStartIndex, bool isSecondStartIndex);
 
         bool[] GetInputSignalVectorPatternRunning(EChannel[] channels);
 
@@ -59,7 +59,7 @@ namespace ICC4cPwmSdk.Device
 
         int GetBoardFirmwareBuildVersion();
 
-        List<EConnectedDeviceType> GetProductType(params EChannel[] channel);
+        List<EConnectedDeviceType> GetProductType(params EChannel[] channels);
 
         List<EConnectedDeviceType> GetConnectedDeviceTypes();
 
@@ -436,7 +436,7 @@ namespace ICC4cPwmSdk.Device
 
         EExternalTriggerGpiox GetInputSignalVectorPatternExternalTriggerGpio(EChannel channel);
 
-        void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox enabled);
+        void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox gpio);
         
         void SetAnalogInputExtrapolation(EChannel channel, EExtrapolationType extrapolation);
 

@@ -136,10 +136,10 @@ namespace ICC4cPwmSdk.Device
             _transporter.SetInputSignalVectorPatternSamplingFrequency(channel, samplingFrequency);
         }
 
-        public void SetInputSignalVectorPatternValues(EChannel channel0, IList<float> values, int requiredStartIndex,
+        public void SetInputSignalVectorPatternValues(EChannel channel, IList<float> values, int requiredStartIndex,
             bool isSecondPart)
         {
-            _transporter.SetInputSignalVectorPatternValues(channel0, values, requiredStartIndex, isSecondPart);
+            _transporter.SetInputSignalVectorPatternValues(channel, values, requiredStartIndex, isSecondPart);
         }
 
         public void ReparseDeviceEeprom(EChannel channel)
@@ -490,7 +490,7 @@ namespace ICC4cPwmSdk.Device
             }
 
             var productSerialNumber = connectedDeviceType == EConnectedDeviceType.UNKNOWN
-                ? "UNKNOWN" + (int)channel
+                ? Icc4CPwmModuleSdkConstants.UnknownDeviceSerialNumber + (int)channel
                 : GetProductSerialNumber(GetBaseChannel(channel, connectedDeviceType));
 
             if (productSerialNumber == null)
@@ -565,7 +565,7 @@ namespace ICC4cPwmSdk.Device
             if (connectedDeviceType == EConnectedDeviceType.XPR20 ||
                 connectedDeviceType == EConnectedDeviceType.XPR20_2CH)
             {
-                if (productSerialNumber.StartsWith("BR"))
+                if (productSerialNumber.StartsWith(Icc4CPwmModuleSdkConstants.Xpr33SnPrefix))
                 {
                     type = _deviceTypeTranslatorService.GetTranslatedDeviceType(EConnectedDeviceType.XPR33);
                 }
@@ -574,7 +574,7 @@ namespace ICC4cPwmSdk.Device
             if (connectedDeviceType == EConnectedDeviceType.XPR20 ||
                 connectedDeviceType == EConnectedDeviceType.XPR20_2CH)
             {
-                if (productSerialNumber.StartsWith("DD"))
+                if (productSerialNumber.StartsWith(Icc4CPwmModuleSdkConstants.FmrPrefix))
                 {
                     type = "FMR-20";
                 }
@@ -582,7 +582,7 @@ namespace ICC4cPwmSdk.Device
 
             // EL1640-TC needs special handling, all EL1640-TC, that have an EEPROM with the S/N CZ... are EL1640-GTC
             if (connectedDeviceType == EConnectedDeviceType.EL1640TC_5D &&
-                productSerialNumber.StartsWith("CZ"))
+                productSerialNumber.StartsWith(Icc4CPwmModuleSdkConstants.El1640GtcSnPrefix))
             {
                 type = _deviceTypeTranslatorService.GetTranslatedDeviceType(EConnectedDeviceType.EL1640GTC);
             }
@@ -611,13 +611,13 @@ namespace ICC4cPwmSdk.Device
 
         public bool Connect(IDevicePort port)
         {
-            var connect = ((IDeviceTransporter)_transporter).Connect(port);
-            if (connect)
+            var connected = _transporter.Connect(port);
+            if (connected)
             {
                 _transporter.ChangeModeToPro();
             }
 
-            return connect;
+            return connected;
         }
 
         public IProperty[] GetElectronicProperties()
@@ -788,9 +788,9 @@ namespace ICC4cPwmSdk.Device
             return _transporter.GetInputSignalVectorPatternExternalTriggerGpio(channel);
         }
 
-        public void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox enabled)
+        public void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox gpio)
         {
-            _transporter.SetInputSignalVectorPatternExternalTriggerGpio(channel, enabled);
+            _transporter.SetInputSignalVectorPatternExternalTriggerGpio(channel, gpio);
         }
 
         public EICC4cPwmUnitType GetInputSignalSignalGeneratorUnit(EChannel channel)
@@ -1814,13 +1814,13 @@ namespace ICC4cPwmSdk.Device
 
         public bool Connect(IIpAddressPortPair ipPair)
         {
-            var con = _transporter.Connect(ipPair);
-            if (con)
+            var connected = _transporter.Connect(ipPair);
+            if (connected)
             {
                 _transporter.ChangeModeToPro();
             }
 
-            return con;
+            return connected;
         }
 
         public bool IsProductRefreshAllowed()

@@ -15,6 +15,7 @@ using ICC4cPwmSdk.Device.Errors;
 using ICC4cPwmSdk.Device.Registers;
 using ICC4cPwmSdk.Device.Registers.SensorRegisters;
 using ICC4cPwmSdk.Dtos;
+using ICC4cPwmSdk.Utils;
 using Microsoft.Extensions.Logging;
 using OptoProductModuleApi;
 using OptoProductModuleApi.Device;
@@ -231,8 +232,8 @@ namespace ICC4cPwmSdk.Device
                 }
             }
 
-            SetRegisterValue(isSecondPart ? GetChannelRegister(channel).InputStageVectorPatternStartIndex2 : GetChannelRegister(channel).InputStageVectorPatternStartIndex, requiredStartIndex + (int)GetChannelRegister(channel).GetVectorStartIndex(numberOfPoints));
-            SetRegisterValue(isSecondPart ? GetChannelRegister(channel).InputStageVectorPatternEndIndex2 : GetChannelRegister(channel).InputStageVectorPatternEndIndex, requiredStartIndex + (int)GetChannelRegister(channel).GetVectorEndIndex(numberOfPoints));
+            SetRegisterValue(isSecondPart ? GetChannelRegister(channel).InputStageVectorPatternStartIndex2 : GetChannelRegister(channel).InputStageVectorPatternStartIndex, requiredStartIndex + GetChannelRegister(channel).GetVectorStartIndex(numberOfPoints));
+            SetRegisterValue(isSecondPart ? GetChannelRegister(channel).InputStageVectorPatternEndIndex2 : GetChannelRegister(channel).InputStageVectorPatternEndIndex, requiredStartIndex + GetChannelRegister(channel).GetVectorEndIndex(numberOfPoints));
 
             return true;
         }
@@ -282,7 +283,7 @@ namespace ICC4cPwmSdk.Device
             SetValueWithLock(
                 channel,
                 () => SetRegisterValue(EIcc4CRegisters.DeviceEepromLock,
-                    0.434995f));
+                    Icc4CPwmModuleSdkConstants.DeviceEepromUnlockValue));
         }
 
         /// <inheritdoc />
@@ -489,7 +490,7 @@ namespace ICC4cPwmSdk.Device
                 Convert.ToSingle(values[0].Value),
                 Convert.ToSingle(values[1].Value),
                 Convert.ToSingle(values[2].Value),
-                Convert.ToSingle(_convertManager.ConvertRadiansToDegrees((float) values[3].Value)),
+                _convertManager.ConvertRadiansToDegrees((float) values[3].Value),
                 (ESignalGeneratorShape) Convert.ToInt32(values[4].Value),
                 Convert.ToInt32(values[5].Value) == 1,
                 (EICC4cPwmUnitType) Convert.ToInt32(values[6].Value),
@@ -802,7 +803,7 @@ namespace ICC4cPwmSdk.Device
 
         private bool IsIcc4CConnected()
         {
-            return _ConnectionCheckIntervalStopwatch.ElapsedMilliseconds < 1000 || GetElectronicSerialNumber() != null;
+            return _ConnectionCheckIntervalStopwatch.ElapsedMilliseconds < Icc4CPwmModuleSdkConstants.ConnectedCheckInterval || GetElectronicSerialNumber() != null;
         }
 
         /// <inheritdoc />
@@ -1073,9 +1074,9 @@ namespace ICC4cPwmSdk.Device
         }
 
         /// <inheritdoc />
-        public void SetWcState(int WCstate)
+        public void SetWcState(int state)
         {
-            SetRegisterValue(EIcc4CRegisters.MiscFeaturesSetWcState, WCstate);
+            SetRegisterValue(EIcc4CRegisters.MiscFeaturesSetWcState, state);
         }
 
         /// <inheritdoc />
@@ -1445,7 +1446,7 @@ namespace ICC4cPwmSdk.Device
                 }
             }).ToArray();
 
-            var values = GetMultipleRegistersValue(registers).Select(val => (float) val.Value).ToArray();
+            var values = GetMultipleRegistersValue(registers).Select(registerValue => (float) registerValue.Value).ToArray();
             var iOut = new List<float>();
             var vOut = new List<float>();
 
@@ -1746,7 +1747,7 @@ namespace ICC4cPwmSdk.Device
 
         private void UnlockBoardEepromWriting()
         {
-            SetRegisterValue(EIcc4CRegisters.BoardEepromLock, 0.778396f);
+            SetRegisterValue(EIcc4CRegisters.BoardEepromLock, Icc4CPwmModuleSdkConstants.BoardEepromUnlockValue);
         }
 
         /// <inheritdoc />
@@ -2240,9 +2241,9 @@ namespace ICC4cPwmSdk.Device
         }
 
         /// <inheritdoc />
-        public void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox enabled)
+        public void SetInputSignalVectorPatternExternalTriggerGpio(EChannel channel, EExternalTriggerGpiox gpio)
         {
-            SetRegisterValue(GetChannelRegister(channel).InputStageVectorPatternExternalTriggerGpiox, (int)enabled);
+            SetRegisterValue(GetChannelRegister(channel).InputStageVectorPatternExternalTriggerGpiox, (int)gpio);
         }
 
         /// <inheritdoc />
@@ -2508,12 +2509,12 @@ namespace ICC4cPwmSdk.Device
             }
 
             var bytes = GetBytes(matrix).Select((s, i) => new { Value = s, Index = i })
-                 .GroupBy(x => x.Index / 32)
+                 .GroupBy(x => x.Index / Icc4CPwmModuleSdkConstants.ChunkSize)
                  .Select(grp => grp.Select(x => x.Value).ToArray()).ToArray();
 
             for (var index = 0; index < bytes.Length; index++)
             {
-                SetVectorBytes((int) register, index * 32, bytes[index]);
+                SetVectorBytes((int) register, index * Icc4CPwmModuleSdkConstants.ChunkSize, bytes[index]);
             }
 
             // When device receive new values for a new matrix, it only updates the desired source
@@ -2637,10 +2638,10 @@ namespace ICC4cPwmSdk.Device
         /// <inheritdoc />
         public float GetStageOutput(ESignalFlowPath path, EStage stage, EChannel channel)
         {
-            var stageNumber = 5 * (int)channel + 20 * (int)path + (int)stage;
-            if (stageNumber < 60)
+            var stageNumber = Icc4CPwmModuleSdkConstants.ChannelOffset * (int)channel + Icc4CPwmModuleSdkConstants.PathOffset * (int)path + (int)stage;
+            if (stageNumber < Icc4CPwmModuleSdkConstants.StageRegisterNumber)
             {
-                stageNumber = 80 + stageNumber;
+                stageNumber = Icc4CPwmModuleSdkConstants.StageOutputId + stageNumber;
             }
             var stageSFPRegisterNumber = 16384 + stageNumber;
             var value = GetSingleRegisterValueBytes((EIcc4CRegisters)stageSFPRegisterNumber).Value;

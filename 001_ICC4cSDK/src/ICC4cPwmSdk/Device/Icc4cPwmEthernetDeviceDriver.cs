@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using GeneralModuleCore.Device.Zendalin;
 using GeneralModuleCore.Resources;
+using ICC4cPwmSdk.Utils;
 using Microsoft.Extensions.Logging;
 using OptoProductModuleApi.Device;
 using OptoProductModuleApi.Services;
@@ -29,10 +30,10 @@ public class Icc4CPwmEthernetDeviceDriver : AbstractZendalinDeviceDriver, IIcc4C
 
         try
         {
-            _client = new TcpClient {ReceiveTimeout = 2000};
-            _client.ConnectAsync(ipAddress, 5000).Wait(3000);
+            _client = new TcpClient {ReceiveTimeout = Icc4CPwmModuleSdkConstants.EthernetConstants.EthernetReadTimeout};
+            _client.ConnectAsync(ipAddress, 5000).Wait(Icc4CPwmModuleSdkConstants.EthernetConstants.ConnectionTimeout);
 
-            if (!_client.Connected && _reconnectAttempts < 1)
+            if (!_client.Connected && _reconnectAttempts < Icc4CPwmModuleSdkConstants.EthernetConstants.ReconnectAttempts)
             {
                 _reconnectAttempts++;
                 return Connect(ipAddress);

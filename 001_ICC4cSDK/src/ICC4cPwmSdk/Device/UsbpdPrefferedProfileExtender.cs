@@ -16,11 +16,11 @@ namespace ICC4cPwmSdk.Device
 
         public static EUsbpdPrefferedProfile ConvertStringToEUsbpdPrefferedProfile(string value)
         {
-            foreach (EUsbpdPrefferedProfile status in System.Enum.GetValues(typeof(EUsbpdPrefferedProfile)))
+            foreach (EUsbpdPrefferedProfile profile in System.Enum.GetValues(typeof(EUsbpdPrefferedProfile)))
             {
-                if (value == ConvertEUsbpdPrefferedProfileToString(status))
+                if (value == ConvertEUsbpdPrefferedProfileToString(profile))
                 {
-                    return status;
+                    return profile;
                 }
             }
 

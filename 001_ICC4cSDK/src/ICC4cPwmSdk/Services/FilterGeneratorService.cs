@@ -29,12 +29,11 @@ namespace ICC4cPwmSdk.Services
             var adMat = Exponential2x2(lambda, beta, 1, 0, dt);
             var bdD = DiscretizeInput(lambda, beta, 1, 0, adMat);
             var polyA = CharacteristicPolynomial(adMat);
-            double[] num = polyA.ToArray();
 
             var amplitude = amp * Math.Pow(omega0, 2);
             var polyD = CharacteristicPolynomial(new double[,] { { adMat[0, 0], adMat[0, 1] - bdD[0] * amplitude }, { adMat[1, 0], adMat[1, 1] - bdD[1] * amplitude } }).Select((value, index) => value - polyA[index]).Skip(1).ToArray();
 
-            return (num, polyD);
+            return (polyA, polyD);
         }
 
         private static void ValidateIirFilterParameters(double omega0, double q, double dt)
@@ -181,12 +180,12 @@ namespace ICC4cPwmSdk.Services
                         }
                         else
                         {
-                            int num = 1;
+                            int derivativeFactor = 1;
                             for (int j = 0; j < power; j++)
                             {
-                                num *= expo - j;
+                                derivativeFactor *= expo - j;
                             }
-                            a[power * 5 + i] = num;
+                            a[power * 5 + i] = derivativeFactor;
                         }
                     }
                 }
@@ -203,7 +202,7 @@ namespace ICC4cPwmSdk.Services
                 List<double> unScaledPoly = new List<double>();
                 for (int i = 0; i < u.Length; i++)
                 {
-                    unScaledPoly.Add(u[i] * 1 / Math.Pow(radius, 2 * i + 1));
+                    unScaledPoly.Add(u[i] / Math.Pow(radius, 2 * i + 1));
                 }
 
                 List<double> values = new List<double>();

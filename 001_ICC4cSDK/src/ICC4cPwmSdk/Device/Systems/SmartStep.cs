@@ -4,5 +4,5 @@ namespace ICC4cPwmSdk.Device.Systems;
 
 public class SmartStepDeviceSystem : IDeviceSystem
 {
-    public long Id => 11L;
+    public long Id => 11;
 }
