@@ -212,29 +212,29 @@ namespace GeneralModuleCore.Device
 
         protected byte[] GetValueBytesFromResponse(byte[] response, int payloadStartIndex, int iterator = 0)
         {
-            var responseBytes = new byte[4];
-            Array.Copy(response, payloadStartIndex + iterator * 4, responseBytes, 0, 4);
+            var valueBytes = new byte[4];
+            Array.Copy(response, payloadStartIndex + iterator * 4, valueBytes, 0, 4);
             
-            OptoProductModuleApiConstants.ReverseArray(responseBytes);
+            OptoProductModuleApiConstants.ReverseArray(valueBytes);
 
-            return responseBytes;
+            return valueBytes;
         }
 
         private byte[] ConstructGetVectorMessage(ECommandId eCommandId,
-                                int registersId, int index, int length)
+                                int registerId, int index, int length)
         {
             byte commandId = (byte)eCommandId;
 
-            byte[] vectorDataBytes = BuildVectorDataBytes(registersId, index, length);
+            byte[] vectorDataBytes = BuildVectorDataBytes(registerId, index, length);
 
             return MergePartsOfMessage(vectorDataBytes, commandId);
         }
         private byte[] ConstructSetVectorMessage(ECommandId eCommandId, 
-                                int registersId, int index, byte[] inputBytes)
+                                int registerId, int index, byte[] inputBytes)
         {
             byte commandId = (byte)eCommandId;
 
-            byte[] vectorDataBytes = BuildVectorDataBytes(registersId, index, inputBytes.Length, inputBytes);
+            byte[] vectorDataBytes = BuildVectorDataBytes(registerId, index, inputBytes.Length, inputBytes);
 
             return MergePartsOfMessage(vectorDataBytes, commandId);
         }
@@ -301,11 +301,11 @@ namespace GeneralModuleCore.Device
             return positionInPayload;
         }
 
-        private byte[] BuildVectorDataBytes(int registersId, int index, int length, byte[] inputBytes = null)
+        private byte[] BuildVectorDataBytes(int registerId, int index, int length, byte[] inputBytes = null)
         {
-            var registerIdBytes = GetRegisterIdBytes(registersId);
+            var registerIdBytes = GetRegisterIdBytes(registerId);
             var indexBytes = GetVectorIndexBytes(index);
-            var lengthBytes = GetVectorLengthBytes(length); ;
+            var lengthBytes = GetVectorLengthBytes(length);
             
             var payload = InitializeVectorPayloadBytes(inputBytes, indexBytes, registerIdBytes, lengthBytes);
 
@@ -365,13 +365,13 @@ namespace GeneralModuleCore.Device
             return valueBytes;
         }
 
-        protected byte[] MergePartsOfMessage(byte[] payloadBytes, byte commandIdBytes)
+        protected byte[] MergePartsOfMessage(byte[] payloadBytes, byte commandId)
         {
             byte[] messageBytes = new byte[7 + payloadBytes.Length];
 
             messageBytes[0] = 126;
             messageBytes[1] = 0;
-            messageBytes[2] = commandIdBytes;
+            messageBytes[2] = commandId;
             messageBytes[3] = (byte)payloadBytes.Length;
             messageBytes[messageBytes.Length - 1] = 126;
 

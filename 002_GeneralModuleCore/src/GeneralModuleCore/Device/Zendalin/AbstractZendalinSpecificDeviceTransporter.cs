@@ -13,7 +13,7 @@ namespace GeneralModuleCore.Device.Zendalin
 
         public void ResetErrorFlags()
         {
-            byte[] resetFlagAddress = GetRegisterIdBytes(4103);
+            byte[] resetFlagAddress = GetRegisterIdBytes((int)EZendalinRegisters.FwErrorFlag);
             byte[] bytesToWrite = ValueToBytes(1);
 
             var messageToSend = ConstructMessage(ECommandId.SetValue, new List<byte[]> { resetFlagAddress },
@@ -28,7 +28,7 @@ namespace GeneralModuleCore.Device.Zendalin
 
             foreach (var error in this.SpecificDeviceErrorList)
             {
-                if (((int)errorFlagRegister & error.Code) != 0)
+                if ((errorFlagRegister & error.Code) != 0)
                     foundErrors.Add(error);
             }
 
@@ -38,9 +38,9 @@ namespace GeneralModuleCore.Device.Zendalin
         protected List<byte[]> GetRegisterIdsBytesArray(params int[] registerIds)
         {
             List<byte[]> resultRegisteredIdsList = new List<byte[]>();
-            foreach (int value in registerIds)
+            foreach (int registerId in registerIds)
             {
-                resultRegisteredIdsList.Add(GetRegisterIdBytes(value));
+                resultRegisteredIdsList.Add(GetRegisterIdBytes(registerId));
             }
 
             return resultRegisteredIdsList;

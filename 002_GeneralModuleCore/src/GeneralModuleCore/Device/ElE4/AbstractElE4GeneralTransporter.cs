@@ -83,9 +83,9 @@ namespace GeneralModuleCore.Device.ElE4
         /// <returns>Text from a byte array, or null when there is no array</returns>
         private static string ByteArrayToString(byte[] bytes)
         {
-            UTF8Encoding utF8Encoding = new UTF8Encoding();
+            UTF8Encoding utf8Encoding = new UTF8Encoding();
 
-            return bytes == null ? null : utF8Encoding.GetString(bytes);
+            return bytes == null ? null : utf8Encoding.GetString(bytes);
         }
     }
 }

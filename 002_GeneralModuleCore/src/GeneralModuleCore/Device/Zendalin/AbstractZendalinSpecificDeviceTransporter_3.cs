@@ -172,7 +172,7 @@ namespace GeneralModuleCore.Device.Zendalin
                 return new[] { new DeviceNotResponding() };
             }
 
-            byte[] errorFlagBytes = GetValueBytesFromResponse(response, 4, 0);
+            byte[] errorFlagBytes = GetValueBytesFromResponse(response, RegistersMessageStart, 0);
             uint errorFlagRegister = BitConverter.ToUInt32(errorFlagBytes, 0);
 
             return PopulateErrorList(errorFlagRegister);
@@ -258,7 +258,7 @@ namespace GeneralModuleCore.Device.Zendalin
                 }
 
                 //reading bytes
-                values = ConvertBytesToLoggerIntValues(currentNumberOfPoints, valuesAsBytes, values);
+                values = ConvertBytesToFloatValues(currentNumberOfPoints, valuesAsBytes, values);
             }
 
             return values;
@@ -310,11 +310,11 @@ namespace GeneralModuleCore.Device.Zendalin
         /// <summary>
         /// Converts the bytes to logger int values.
         /// </summary>
-        protected List<float> ConvertBytesToLoggerIntValues(int currentNumberOfPoints, byte[] valuesAsBytes, List<float> values)
+        protected List<float> ConvertBytesToFloatValues(int currentNumberOfPoints, byte[] valuesAsBytes, List<float> values)
         {
             for (int i = 0; i < currentNumberOfPoints; i++)
             {
-                byte[] bytes = GeneralModuleCoreConstants.SubArray(valuesAsBytes, i * 4, 4);
+                byte[] bytes = GeneralModuleCoreConstants.SubArray(valuesAsBytes, i * VectorValueLength, VectorValueLength);
                 OptoProductModuleApiConstants.ReverseArray(bytes);
                 values.Add(BitConverter.ToSingle(bytes, 0));
             }
@@ -333,8 +333,8 @@ namespace GeneralModuleCore.Device.Zendalin
         protected byte[] GetLoggerValuesForIndex<TRegisters>(int startIndex, int messageIndex, int currentNumberOfPoints, int loggerRegisterNumber)
         {
             return GetLoggerBytes<TRegisters>(
-                startIndex + (messageIndex * 4),
-                currentNumberOfPoints * 4,
+                startIndex + (messageIndex * VectorValueLength),
+                currentNumberOfPoints * VectorValueLength,
                 loggerRegisterNumber
             );
         }
@@ -544,7 +544,7 @@ namespace GeneralModuleCore.Device.Zendalin
         /// <param name="registerIds">The register ids.</param>
         protected List<KeyValuePair<TEnum, ValueType>> GetRegisterValuePairs(byte[] response, params TEnum[] registerIds)
         {
-            List<KeyValuePair<TEnum, ValueType>> valueBytes = new List<KeyValuePair<TEnum, ValueType>>();
+            List<KeyValuePair<TEnum, ValueType>> registerValuePairs = new List<KeyValuePair<TEnum, ValueType>>();
 
             int dataLengthByteIndex = RegistersMessageStart;
 
@@ -556,16 +556,16 @@ namespace GeneralModuleCore.Device.Zendalin
             int index = 0;
             foreach (TEnum registerId in registerIds)
             {
-                byte[] valueByte = GetValueBytesFromResponse(response, dataLengthByteIndex, index);
+                byte[] valueBytes = GetValueBytesFromResponse(response, dataLengthByteIndex, index);
 
-                valueBytes.Add(
-                    new KeyValuePair<TEnum, ValueType>(registerId, BytesToValue(valueByte, registerId))
+                registerValuePairs.Add(
+                    new KeyValuePair<TEnum, ValueType>(registerId, BytesToValue(valueBytes, registerId))
                 );
 
                 index++;
             }
 
-            return valueBytes;
+            return registerValuePairs;
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace GeneralModuleCore.Device.Zendalin
                 }
 
                 //reading bytes
-                values = ConvertBytesToLoggerIntValues(currentNumberOfPoints, valuesAsBytes, values);
+                values = ConvertBytesToFloatValues(currentNumberOfPoints, valuesAsBytes, values);
             }
 
             return values.ToArray();
