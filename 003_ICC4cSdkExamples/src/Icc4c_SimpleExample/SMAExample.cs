@@ -18,19 +18,19 @@ namespace Icc4c_SimpleExample
         private static void Main(string[] args)
         {
             // Create a device control object
-            var cc4c = new ICC4cPwmSdkDeviceController(false);
+            var icc4c = new ICC4cPwmSdkDeviceController(false);
 
             // Connect to the ICC4c where ChannelA&B have focal power
-            cc4c.Connect(14);
+            icc4c.Connect(14);
 
             // Check the connected device is a focal power tunable lens
-            List<EConnectedDeviceType> connectedDevices = cc4c.GetConnectedDeviceTypes();
+            List<EConnectedDeviceType> connectedDevices = icc4c.GetConnectedDeviceTypes();
             
             // Set input signal stage to static value
-            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
+            icc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
 
             // Set transition time to 3.5 s
-            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 3.50f);
+            icc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 3.50f);
 
             string focalPower;
             do
@@ -45,31 +45,31 @@ namespace Icc4c_SimpleExample
                 if (float.TryParse(focalPower, out fp))
                 {
                     // Set focal power to the entered value
-                    cc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, fp);
+                    icc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, fp);
 
                     // write the lens focal power value
                     Console.WriteLine("Set fp to " + fp);
                     Thread.Sleep(1000);
-                    var diopterSettings = cc4c.InputStage.StaticValue.GetDiopter(EChannel.Channel0);
+                    var diopterSettings = icc4c.InputStage.StaticValue.GetDiopter(EChannel.Channel0);
                     Console.WriteLine("Set point [dpt]" + ":" + diopterSettings);
 
                     // read the signal conditioning stage output
-                    fpValue = cc4c.SignalFlowManager.GetStageOutput(ESignalFlowPath.ChannelA, EStage.InputConditioningStage, EChannel.Channel0);
+                    fpValue = icc4c.SignalFlowManager.GetStageOutput(ESignalFlowPath.ChannelA, EStage.InputConditioningStage, EChannel.Channel0);
                     Console.WriteLine("FP value [dpt]: " + fpValue);
 
                     // read the output stage current
-                    current = cc4c.OutputStage.GetOutputStageOutputCurrent(EChannel.Channel0);
+                    current = icc4c.OutputStage.GetOutputStageOutputCurrent(EChannel.Channel0);
                     Console.WriteLine("Current [A]: " + current);
 
                     // read the hall feedback
-                    hallValue = cc4c.SignalFlowManager.HallFeedback.GetNormalisedHallSensor(ESensor.Sensor0);
+                    hallValue = icc4c.SignalFlowManager.HallFeedback.GetNormalisedHallSensor(ESensor.Sensor0);
                     Console.WriteLine("Hall value [-]: " + hallValue);
 
                     Console.WriteLine();
                 }
             } while (focalPower != "q");
 
-            cc4c.Disconnect();
+            icc4c.Disconnect();
 
         }
     }

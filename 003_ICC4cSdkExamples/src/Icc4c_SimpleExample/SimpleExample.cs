@@ -15,24 +15,24 @@ namespace Icc4c_SimpleExample
 
 
             // Create a device control object
-            var cc4c = new ICC4cPwmSdkDeviceController(false);
+            var icc4c = new ICC4cPwmSdkDeviceController(false);
 
             // Connect to the ICC4c where ChannelA has been assigned focal power
-            cc4c.Connect(10);
+            icc4c.Connect(10);
 
             // Check the connected device is a focal power tunable lens
-            List<EConnectedDeviceType> connectedDevices = cc4c.GetConnectedDeviceTypes();
+            List<EConnectedDeviceType> connectedDevices = icc4c.GetConnectedDeviceTypes();
             
             // Set input signal stage to static value
-            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
+            icc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.StaticInput);
 
             // Set focal power to 2.45 D
-            cc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, 2.45f);
+            icc4c.InputStage.StaticValue.SetDiopter(EChannel.Channel0, 2.45f);
 
             // Set transition time to 0.5 s
-            cc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 0.5f);
+            icc4c.InputConditioningStage.OffsetAndScale.SetTransitionRate(EChannel.Channel0, 0.5f);
 
-            cc4c.Disconnect();
+            icc4c.Disconnect();
         }
     }
 }

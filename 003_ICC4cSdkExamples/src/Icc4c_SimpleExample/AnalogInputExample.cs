@@ -11,31 +11,31 @@ namespace Icc4c_SimpleExample
         private static void Main(string[] args)
         {
             // Create a device control object
-            var cc4c = new ICC4cPwmSdkDeviceController(false);
+            var icc4c = new ICC4cPwmSdkDeviceController(false);
 
             // Connect to the ICC4c where ChannelA&B have focal power
-            cc4c.Connect(30);
+            icc4c.Connect(30);
 
             // Assign the input signal stage to the analog input
-            cc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.AnalogInput);
+            icc4c.InputStage.ChangeActiveSystem(EChannel.Channel0, EInputSignalStageSystem.AnalogInput);
 
             // Set the unit type to Diopter
-            cc4c.InputStage.AnalogInput.SetAnalogInputType(EChannel.Channel0, EICC4cPwmUnitType.Diopter);
+            icc4c.InputStage.AnalogInput.SetAnalogInputType(EChannel.Channel0, EICC4cPwmUnitType.Diopter);
 
             // Set the analog voltage points in Volts
-            cc4c.InputStage.AnalogInput.SetAnalogInputVoltagePoints(EChannel.Channel0, new float[] { (float)0.0, (float)10.0 });
+            icc4c.InputStage.AnalogInput.SetAnalogInputVoltagePoints(EChannel.Channel0, new float[] { (float)0.0, (float)10.0 });
 
             // Set the associated value points in Diopters
-            cc4c.InputStage.AnalogInput.SetAnalogInputValuePoints(EChannel.Channel0, new float[] { (float)-2.0, (float)3.0 });
+            icc4c.InputStage.AnalogInput.SetAnalogInputValuePoints(EChannel.Channel0, new float[] { (float)-2.0, (float)3.0 });
 
             // Save the new configuration to a snapshot
-            cc4c.SnapshotManager.SaveSnapshot(2);
+            icc4c.SnapshotManager.SaveSnapshot(2);
 
             // Write this snapshot to be the startup
-            cc4c.SnapshotManager.WriteStartupSnapshotNumber(2);
+            icc4c.SnapshotManager.WriteStartupSnapshotNumber(2);
 
            // Disconnect from the device
-            cc4c.Disconnect();
+            icc4c.Disconnect();
         }
     }
 }
