@@ -24,19 +24,19 @@ namespace Icc4cExample
 
             var indexToConnect = Console.ReadLine();
             var lensesTypesString = lensesTypes.Select(deviceType => Enum.GetName(typeof(EConnectedDeviceType), deviceType)).ToList();
-            var result = availableDevices.Select((device, index) => (device, index))
-                .Where(deviceIndexPair => lensesTypes.Contains(deviceIndexPair.Item1))
+            var lensDeviceIndexes = availableDevices.Select((device, index) => (device, index))
+                .Where(deviceIndexPair => lensesTypes.Contains(deviceIndexPair.device))
                 .Select(deviceIndexPair => deviceIndexPair.index).ToList();
 
             var indexToConnectFormatted = int.TryParse(indexToConnect, out var parsedIndex) ? parsedIndex - 1 : -1;
-            if (string.IsNullOrEmpty(indexToConnect) || !result.Contains(indexToConnectFormatted))
+            if (string.IsNullOrEmpty(indexToConnect) || !lensDeviceIndexes.Contains(indexToConnectFormatted))
             {
                 Console.WriteLine("\nInvalid input. Please choose an existing device from the ones available.\n");
                 someMethodThatChoosesDevice(lensesTypes);
                 return;
             }
 
-            var device1 = availableDevices[indexToConnectFormatted];
+            var selectedDevice = availableDevices[indexToConnectFormatted];
             Console.WriteLine();
 
             Logger.LogSeverity = ICC4cPwmSdk.ConfigurationSdkLogger.ELogSeverity.Disable;

@@ -214,8 +214,8 @@ class Icc4cExample
         Console.WriteLine();
 
         //Check if and right device/s are connected and print out device information
-        var checkAllDevices = (controller.Status.GetInstalledChannelFlags() & 0xF) == 0xF;
-        if (checkAllDevices)
+        var allChannelsInstalled = (controller.Status.GetInstalledChannelFlags() & 0xF) == 0xF;
+        if (allChannelsInstalled)
         {
             EConnectedDeviceType[] lensesTypes = { ECM, ICM, ECL, ICL_USB, ICL_RS485 };
             //Get all the devices alongside with their indexes.
@@ -225,7 +225,7 @@ class Icc4cExample
 
             //Filter out devices and their indexes of connected lenses.
             var lensesDevices = deviceIndexPairs
-                .Where(deviceIndexPair => lensesTypes.Contains(deviceIndexPair.Item1));
+                .Where(deviceIndexPair => lensesTypes.Contains(deviceIndexPair.device));
 
             //We want only one modular device connected at once..
             if (lensesDevices.TryGetSingle(out var deviceWithIndex))
