@@ -975,7 +975,7 @@ namespace ICC4cPwmSdk.Device
 		{
 			var naturalFrequency = resonantFrequency * 2 * Math.PI;
 
-			var filters = new List<(double[], double[])>();
+			var filters = new List<(double[] numerator, double[] denominator)>();
 
 			if (!disableSmoothing)
 			{
@@ -995,8 +995,8 @@ namespace ICC4cPwmSdk.Device
 			foreach (var filter in filters)
 			{
 				_controller.SelectFilterInstance(channel, i);
-				_controller.SetInputCoefficients(channel, filter.Item1.Select(value => (float)value).ToArray());
-				_controller.SetOutputCoefficients(channel, filter.Item2.Select(value => (float)value).ToArray());
+				_controller.SetInputCoefficients(channel, filter.numerator.Select(value => (float)value).ToArray());
+				_controller.SetOutputCoefficients(channel, filter.denominator.Select(value => (float)value).ToArray());
 				_controller.LoadFilterCoefficient(channel, EIccOutputFilterLoadType.LoadAndReset);
 				i++;
 			}
