@@ -638,17 +638,17 @@ namespace ICC4cPwmSdk.Device
         /// <inheritdoc />
         public float GetMinimumCurrent(EChannel channel)
         {
-            ChangeActiveChannel(channel);
-
-            return -GetSingleRegisterValueFloat(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent);
+            return GetValueWithLock(
+                channel,
+                () => -GetSingleRegisterValueFloat(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent));
         }
 
         /// <inheritdoc />
         public float GetMaximumCurrent(EChannel channel)
         {
-            ChangeActiveChannel(channel);
-
-            return GetSingleRegisterValueFloat(EIcc4CRegisters.DeviceEepromMaxPositiveCurrent);
+            return GetValueWithLock(
+                channel,
+                () => GetSingleRegisterValueFloat(EIcc4CRegisters.DeviceEepromMaxPositiveCurrent));
         }
 
         /// <inheritdoc />
@@ -964,6 +964,11 @@ namespace ICC4cPwmSdk.Device
         {
             var result = new List<byte>();
             byte[] buffer = GetVectorBytes((int)GetChannelRegister(channel).I2CListChannel, 0, 16, false);
+            if (buffer == null)
+            {
+                return null;
+            }
+
             for (int i = 0; i < buffer.Length; i++)
             {
                 for (int j = 0; j < 32; j++)
@@ -1299,7 +1304,7 @@ namespace ICC4cPwmSdk.Device
             else
             {
                 var first16 = coefficients.Take(16).Select(c => c.ToString("G9"));
-                coeffStr = coefficients.Length <= 200
+                coeffStr = coefficients.Length <= 16
                     ? string.Join(", ", first16)
                     : string.Join(", ", first16) + $", ... (+{coefficients.Length - 16} more)";
             }
@@ -1323,7 +1328,7 @@ namespace ICC4cPwmSdk.Device
             else
             {
                 var first16 = coefficients.Take(16).Select(c => c.ToString("G9"));
-                coeffStr = coefficients.Length <= 200
+                coeffStr = coefficients.Length <= 16
                     ? string.Join(", ", first16)
                     : string.Join(", ", first16) + $", ... (+{coefficients.Length - 16} more)";
             }
@@ -1446,7 +1451,12 @@ namespace ICC4cPwmSdk.Device
                 }
             }).ToArray();
 
-            var values = GetMultipleRegistersValue(registers).Select(registerValue => (float) registerValue.Value).ToArray();
+            var values = GetMultipleRegistersValue(registers)?.Select(registerValue => (float) registerValue.Value).ToArray();
+            if (values == null)
+            {
+                return null;
+            }
+
             var iOut = new List<float>();
             var vOut = new List<float>();
 
@@ -1632,7 +1642,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int) EIcc4CRegisters.BoardEepromIpSubnetMask, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1649,7 +1659,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int) EIcc4CRegisters.BoardEepromIpDNS, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1666,7 +1676,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int)EIcc4CRegisters.BoardEepromIpGateway, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1683,7 +1693,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int)EIcc4CRegisters.BoardEepromIpv6SubnetMask, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1700,7 +1710,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int)EIcc4CRegisters.BoardEepromIpv6DNS, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1717,7 +1727,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int)EIcc4CRegisters.BoardEepromIpv6Gateway, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1734,7 +1744,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int) EIcc4CRegisters.BoardEepromIpAddress, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException("IP address in incorrect format. Correct format: XXX.XXX.XXX.XXX");
             }
@@ -1753,7 +1763,9 @@ namespace ICC4cPwmSdk.Device
         /// <inheritdoc />
         public string GetBoardIpV6Address()
         {
-            return new IPAddress(GetVectorBytes((int) EIcc4CRegisters.BoardEepromIpV6Address, 0, 16)).ToString();
+            var data = GetVectorBytes((int) EIcc4CRegisters.BoardEepromIpV6Address, 0, 16);
+
+            return data == null ? "" : new IPAddress(data).ToString();
         }
 
         /// <inheritdoc />
@@ -1806,7 +1818,7 @@ namespace ICC4cPwmSdk.Device
                 SetVectorBytes((int) EIcc4CRegisters.BoardEepromIpV6Address, 0, data);
                 LockBoardEepromWriting();
             }
-            catch
+            catch (FormatException)
             {
                 throw new FormatException(
                     "IP address in incorrect format. Correct format: XXXX:XXXX:XXXX:XXXX:XXXX:XXXX:XXXX:XXXX");
@@ -2119,9 +2131,13 @@ namespace ICC4cPwmSdk.Device
                 return _currentLimitsForChannels[channel];
             }
 
-            ChangeActiveChannel(channel);
-            var eepromLimits = GetMultipleRegistersValue(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent, EIcc4CRegisters.DeviceEepromMaxPositiveCurrent);
+            var eepromLimits = GetValueWithLock(channel, () => GetMultipleRegistersValue(EIcc4CRegisters.DeviceEepromMaxNegativeCurrent, EIcc4CRegisters.DeviceEepromMaxPositiveCurrent));
             var boardLimits = GetMultipleRegistersValue(GetChannelRegister(channel).BoardNegativeCurrentLimit, GetChannelRegister(channel).BoardPositiveCurrentLimit);
+            if (eepromLimits == null || boardLimits == null)
+            {
+                return null;
+            }
+
             var minimumCurrent = Math.Max(-Math.Abs(Convert.ToSingle(boardLimits[0].Value)), -Math.Abs((float)eepromLimits[0].Value));
             var maximumCurrent =
                 Math.Min(Convert.ToSingle(boardLimits[1].Value),

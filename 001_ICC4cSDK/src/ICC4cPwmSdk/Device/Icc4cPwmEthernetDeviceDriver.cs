@@ -30,6 +30,7 @@ public class Icc4CPwmEthernetDeviceDriver : AbstractZendalinDeviceDriver, IIcc4C
 
         try
         {
+            _client?.Close();
             _client = new TcpClient {ReceiveTimeout = Icc4CPwmModuleSdkConstants.EthernetConstants.EthernetReadTimeout};
             _client.ConnectAsync(ipAddress, 5000).Wait(Icc4CPwmModuleSdkConstants.EthernetConstants.ConnectionTimeout);
 
@@ -52,18 +53,23 @@ public class Icc4CPwmEthernetDeviceDriver : AbstractZendalinDeviceDriver, IIcc4C
 
     protected override void Disconnect()
     {
-        if (!IsSimpleMode())
+        try
         {
-            DiscardBuffers();
-            WaitForResponse(() =>
+            if (!IsSimpleMode())
             {
-                WriteMessage(GeneralModuleCoreConstants.ZendalinConstants.ChangeModeToSimpleMessage);
-            });
+                DiscardBuffers();
+                WaitForResponse(() =>
+                {
+                    WriteMessage(GeneralModuleCoreConstants.ZendalinConstants.ChangeModeToSimpleMessage);
+                });
+            }
         }
-
-        _client?.Close();
-        _stream?.Close();
-        _reconnectToDevice = false;
+        finally
+        {
+            _client?.Close();
+            _stream?.Close();
+            _reconnectToDevice = false;
+        }
     }
 
     protected override bool IsConnected()
@@ -113,7 +119,7 @@ public class Icc4CPwmEthernetDeviceDriver : AbstractZendalinDeviceDriver, IIcc4C
     {
         var response = new byte[length];
 
-        _stream.Read(response, 0, length);
+        _stream.ReadExactly(response, 0, length);
 
         return response;
     }
@@ -122,7 +128,13 @@ public class Icc4CPwmEthernetDeviceDriver : AbstractZendalinDeviceDriver, IIcc4C
     {
         var response = new byte[500];
 
-        _stream.Read(response, 0, 500);
+        var count = 0;
+        do
+        {
+            var read = _stream.Read(response, count, response.Length - count);
+            if (read == 0) break;
+            count += read;
+        } while (count < response.Length && Array.IndexOf(response, (byte) '~', 1, count - 1) == -1);
 
         var endCharIndex = Array.IndexOf(response.Skip(1).ToArray(), (byte) '~');
         if (endCharIndex == -1) ThrowCouldNotRecieveException();
