@@ -51,7 +51,10 @@ namespace GeneralModuleCore.Device
             var recBuff = new byte[okMessageLength];
             try
             {
-                _comPort.Read(recBuff, 0, okMessageLength);
+                for (int read = 0; read < okMessageLength;)
+                {
+                    read += _comPort.Read(recBuff, read, okMessageLength - read);
+                }
                 return IsOkMessageValid(message, recBuff);
             }
             catch
@@ -118,7 +121,10 @@ namespace GeneralModuleCore.Device
 
                 try
                 {
-                    _comPort.Read(response, 0, responseLength);
+                    for (int read = 0; read < responseLength;)
+                    {
+                        read += _comPort.Read(response, read, responseLength - read);
+                    }
 
                     //Byte de-stuffing - removal of the supplementary control bytes
                     int specialCharactersNumber;
@@ -144,11 +150,18 @@ namespace GeneralModuleCore.Device
         {
             var lostResponse = new byte[specialCharacters];
 
-            _comPort.Read(lostResponse, 0, specialCharacters);
+            for (int read = 0; read < specialCharacters;)
+            {
+                read += _comPort.Read(lostResponse, read, specialCharacters - read);
+            }
 
             int specialCharactersRemaining;
             lostResponse = _hdlcByteStuffingService.HdlcByteUnstuffing(lostResponse,
                 out specialCharactersRemaining);
+            if (specialCharactersRemaining > 0)
+            {
+                lostResponse = GetRemainingBytesOfResponse(specialCharacters, specialCharactersRemaining, lostResponse);
+            }
             var reconstructedResponse = new byte[responseLength];
             Array.Copy(response, 0, reconstructedResponse, 0, response.Length);
             Array.Copy(lostResponse, 0, reconstructedResponse, response.Length,

@@ -181,17 +181,17 @@ namespace GeneralModuleCore.Device
             return GetVectorBytes((int)ESystemValueRegisters.VectorPatternMemory, index, length);
         }
 
-        public void SetDeviceEepromBytes(int index, byte[] inputBytes)
+        public bool SetDeviceEepromBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes((int)ESystemValueRegisters.DeviceEepromStructure, index, inputBytes);
+            return SetVectorBytes((int)ESystemValueRegisters.DeviceEepromStructure, index, inputBytes);
         }
-        public void SetBoardEepromBytes(int index, byte[] inputBytes)
+        public bool SetBoardEepromBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes((int)ESystemValueRegisters.BoardEepromStructure, index, inputBytes);
+            return SetVectorBytes((int)ESystemValueRegisters.BoardEepromStructure, index, inputBytes);
         }
-        public void SetVpmBytes(int index, byte[] inputBytes)
+        public bool SetVpmBytes(int index, byte[] inputBytes)
         {
-            SetVectorBytes((int)ESystemValueRegisters.VectorPatternMemory, index, inputBytes);
+            return SetVectorBytes((int)ESystemValueRegisters.VectorPatternMemory, index, inputBytes);
         }
         #endregion
 

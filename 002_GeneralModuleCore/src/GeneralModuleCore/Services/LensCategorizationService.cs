@@ -77,7 +77,7 @@ namespace GeneralModuleCore.Services
 
         public string GetLensType()
         {
-            return "EL-10-40-TC (Gardasoft)";
+            return "EL-16-40-TC (Gardasoft)";
         }
     }
 
@@ -90,7 +90,7 @@ namespace GeneralModuleCore.Services
 
         public string GetLensType()
         {
-            return "EL-10-40-OF (Gardasoft)";
+            return "EL-16-40-OF (Gardasoft)";
         }
     }
 }

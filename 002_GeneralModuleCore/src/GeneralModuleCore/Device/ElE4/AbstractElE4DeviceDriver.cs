@@ -294,6 +294,7 @@ namespace GeneralModuleCore.Device.ElE4
             _comPort.DtrEnable = true;
             _comPort.ReadTimeout = 1000;
 
+            _comPort.DataReceived -= DataReceived;
             _comPort.DataReceived += DataReceived;
         }
 

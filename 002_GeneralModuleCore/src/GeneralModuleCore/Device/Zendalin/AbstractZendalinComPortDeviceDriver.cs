@@ -39,12 +39,18 @@ namespace GeneralModuleCore.Device.Zendalin
 
         protected override void Disconnect()
         {
-            if (_comPort.IsOpen)
+            try
             {
-                ChangeModeToSimple();
-                _comPort.Close();
+                if (_comPort.IsOpen)
+                {
+                    ChangeModeToSimple();
+                }
             }
-            _reconnectToDevice = false;
+            finally
+            {
+                _comPort.Close();
+                _reconnectToDevice = false;
+            }
         }
 
         protected override bool IsConnected()
