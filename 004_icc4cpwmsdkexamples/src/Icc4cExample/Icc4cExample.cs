@@ -27,30 +27,37 @@ public static class EthernetSearcher
 
             Parallel.ForEach(GetLocalIpAddresses(), ipAddress =>
                 {
-                    var from = new IPEndPoint(IPAddress.Parse(ipAddress), SourcePort);
-                    var to = new IPEndPoint(IPAddress.Broadcast, DestinationPort);
-                    var udpClient = new UdpClient(from);
-                    udpClient.Client.ReceiveTimeout = Timeout;
-                    //Broadcasts Ethernet search message to the network.
-                    udpClient.Send(SearchMessage, SearchMessage.Length, to);
-                    while (true)
+                    try
                     {
-                        try
+                        var from = new IPEndPoint(IPAddress.Parse(ipAddress), SourcePort);
+                        var to = new IPEndPoint(IPAddress.Broadcast, DestinationPort);
+                        using var udpClient = new UdpClient(from);
+                        udpClient.Client.ReceiveTimeout = Timeout;
+                        //Broadcasts Ethernet search message to the network.
+                        udpClient.Send(SearchMessage, SearchMessage.Length, to);
+                        while (true)
                         {
-                            //Receives responses from ICC4cs devices.
-                            var anyIp = new IPEndPoint(0, 0);
-                            var receiveBuffer = udpClient.Receive(ref anyIp);
-                            lock (deviceList)
+                            try
                             {
-                                ReceiveMessage(receiveBuffer, anyIp, deviceList);
-                            }
+                                //Receives responses from ICC4cs devices.
+                                var anyIp = new IPEndPoint(0, 0);
+                                var receiveBuffer = udpClient.Receive(ref anyIp);
+                                lock (deviceList)
+                                {
+                                    ReceiveMessage(receiveBuffer, anyIp, deviceList);
+                                }
 
+                            }
+                            catch (Exception)
+                            {
+                                udpClient.Dispose();
+                                break;
+                            }
                         }
-                        catch (Exception)
-                        {
-                            udpClient.Dispose();
-                            break;
-                        }
+                    }
+                    catch (SocketException)
+                    {
+                        // this interface can't search: the others go on
                     }
                 }
             );
